@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Customer manager bound to table 1.
+/// </summary>
+public class Table1_CustomerManager : CustomerManager
+{
+
+   
+}
