@@ -9,6 +9,7 @@ public class Table1_Salad_Lettuce : Table1_AdOns
 
     public override void upgradeItems()
     {
+        DoActiveItems();
         // The stored upgrade level indexes both sprite arrays, so each array needs an entry for
         // every upgrade level.
         upgradeNumber = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable1SaladLettuce);

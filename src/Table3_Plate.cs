@@ -35,7 +35,7 @@ public class Table3_Plate : Plate
 
     public override void placeMainItemInPlate(GameObject item)
     {
-        SoundManager._instance.itemTapSound();
+        SoundManager._instance.itemTapSound(1f);
         // Frees the stove before the item is moved off it, so the stove can take a new item right
         // away.
         item.GetComponent<CookingItem>().doFreeStove();
@@ -70,7 +70,7 @@ public class Table3_Plate : Plate
         doubleTap++;
         if (doubleTap >= 2)
         {
-			SoundManager._instance.trashSound ();
+			SoundManager._instance.trashSound (1f);
             transform.GetComponent<Image>().raycastTarget = false;
             plateManager.trashItem(this.gameObject);
             plateManager.itemIsInBin(GameEconomy.instance.binStatusNumber);

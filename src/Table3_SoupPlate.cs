@@ -38,7 +38,7 @@ public class Table3_SoupPlate : Table3_Plate
 
     public override void scalePlate(GameObject item)
     {
-        SoundManager._instance.placePlateSound();
+        SoundManager._instance.placePlateSound(1f);
         // Price is the soup plus every TappingItems child, e.g. soup 10 with add-on 5 gives 15
         // added to the running total.
         PRICE_OF_SERVING_ITEM += item.GetComponent<TappingItems>().priceOfItem;
@@ -82,7 +82,7 @@ public class Table3_SoupPlate : Table3_Plate
 
     public override void placeMainItemInPlate(GameObject item)
     {
-        SoundManager._instance.itemTapSound();
+        SoundManager._instance.itemTapSound(1f);
         item.GetComponent<CookingItem>().doFreeStove();
         orderNames.Add(nameOfItem);
         isMainItemPlaced = true;

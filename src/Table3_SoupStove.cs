@@ -30,7 +30,7 @@ public class Table3_SoupStove : Table3_Stove{
     public override void getItem(GameObject item)
     {
         setTimes();
-        SoundManager._instance.grillingSound();
+        SoundManager._instance.grillingSound(1f);
         // isFree is left true here so the stove still accepts an add-on after the mixture.
         isMixtureAdded = true;
         itemOnStove = item;
@@ -68,7 +68,7 @@ public class Table3_SoupStove : Table3_Stove{
                     timer.SetActive(false);
                     timer.transform.GetChild(0).GetComponent<Image>().DOKill();
                     playTutorial();
-                    SoundManager._instance.itemCookSound();
+                    SoundManager._instance.itemCookSound(1f);
                     if (itemOnStove != null)
                     {
                         // The mixture only counts as cooked if it is still on the stove when the
@@ -95,7 +95,7 @@ public class Table3_SoupStove : Table3_Stove{
     public void addAdonInSoup(GameObject adOn)
     {
         setTimes();
-        SoundManager._instance.boilingSound();
+        SoundManager._instance.boilingSound(1f);
         // From here the stove is busy until it is freed again.
         isFree = false;
         if(adOn.GetComponent<Table3_Chicken>() != null)
@@ -141,7 +141,7 @@ public class Table3_SoupStove : Table3_Stove{
                     timer.SetActive(false);
                     timer.transform.GetChild(0).GetComponent<Image>().DOKill();
                     playTutorial();
-                    SoundManager._instance.itemCookSound();
+                    SoundManager._instance.itemCookSound(1f);
                     if (itemOnStove != null)
                     {
                         itemOnStove.GetComponent<CookingItem>().isCooked = true;

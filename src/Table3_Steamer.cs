@@ -30,7 +30,7 @@ public class Table3_Steamer : Maker
     {
         if (isClickable && !isWorking)
         {
-            SoundManager._instance.itemTapSound();
+            SoundManager._instance.itemTapSound(1f);
             startMaker();
         }
     }
@@ -48,7 +48,7 @@ public class Table3_Steamer : Maker
             // Hides the template chicken during steaming; it is shown again once the copies are
             // made.
             chicken.gameObject.SetActive(false);
-            SoundManager._instance.steamerSound();
+            SoundManager._instance.steamerSound(1f);
             isWorking = true;
             transform.GetComponent<Image>().sprite = closedSprite;
             timer.transform.GetChild(0).GetComponent<Image>().fillAmount = 0;
@@ -68,7 +68,7 @@ public class Table3_Steamer : Maker
             // completion callback.
             transform.DOScale(1, timeToMake).OnComplete(() =>
             {
-				SoundManager._instance.fryingCompleteSound();
+				SoundManager._instance.fryingCompleteSound(1f);
                 transform.GetComponent<Image>().sprite = openSprite;
                 for (int i = 0; i < copiesToMake; i++)
                 {

@@ -18,7 +18,7 @@ public class Table3_Stove : Stove {
     public override void getItem(GameObject item)
     {
         setTimes();
-        SoundManager._instance.grillingSound();
+        SoundManager._instance.grillingSound(1f);
         isFree = false;
         itemOnStove = item;
         itemOnStove.GetComponent<CookingItem>().occupiesStove = this;
@@ -54,7 +54,7 @@ public class Table3_Stove : Stove {
                     // countdown.
                     timer.transform.GetChild(0).GetComponent<Image>().DOKill();
                     playTutorial();
-                    SoundManager._instance.itemCookSound();
+                    SoundManager._instance.itemCookSound(1f);
                     if (itemOnStove !=null)
                     {
                         itemOnStove.GetComponent<CookingItem>().isCooked = true;

@@ -214,6 +214,7 @@ public class UpgradesAndLevelUI : UI
         SoundManager._instance.popUpSound(1f);
         missionAndAchievmentDialogue.transform.parent.gameObject.SetActive(true);
         missionAndAchievmentDialogue.SetActive(true);
+        missionAndAchievmentDialogue.GetComponent<AchievmentAndMissionManager>().updateAchievments();
         missionAndAchievmentDialogue.transform.DOScale(new Vector3(1.1f, 1.1f, 1.1f), 0.3f).OnComplete(() =>
         {
             missionAndAchievmentDialogue.transform.DOScale(new Vector3(1f, 1f, 1f), 0.3f);

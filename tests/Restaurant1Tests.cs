@@ -1,0 +1,133 @@
+// Restaurant 1 (scene 2) played by taps: serving and completing a level, a missed target, burning on a
+// no-burn level, pause and exit, the first level's tutorial, and a plate's dish id.
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class Restaurant1Tests
+{
+    const string Counter = "Canvas/Counter/";
+
+    /// <summary>Starts on a save with these ints and opens restaurant 1 at a level and sub-level (1 to
+    /// 3), as the map's Play does once the level is chosen.</summary>
+    static Table Open(int level, int subLevel, Dictionary<string, int> saved = null)
+    {
+        saved = saved ?? new Dictionary<string, int>();
+        saved["HasAgreedWithPrivacy"] = 1;
+        Play.Start(saved);
+        GameEconomy.instance.initializeData(level, subLevel);
+        Player.LoadScene(2);
+        return Player.Find("Canvas/Managers/Table").GetComponent<Table>();
+    }
+
+    /// <summary>Cooks a raw item on its first stove and puts it on its first plate.</summary>
+    static void Cook(string item, string stove)
+    {
+        Play.Tap(Counter + item, 6);
+        Play.Tap(Counter + stove + "/" + item + "(Clone)", 0.1f);
+    }
+
+    static void Serve(string plate, float wait = 0.1f)
+    {
+        Play.Tap(Counter + plate + "/Plate", wait);
+    }
+
+    [Fact]
+    public void ServedLevelPaysCoinsAndCompletesWithKeyAndNextSubLevel()
+    {
+        Table table = Open(2, 1, new Dictionary<string, int> { [GameConstants.levelNumber] = 1 });
+        Player.Wait(1);
+        Cook("Shashlik", "ShashlikStove0");
+        Serve("ShashlikPlate0");
+        Player.Wait(3);
+        Play.Tap(Counter + "JuiceHolder0/Juice(Clone)", 0.1f);
+        Cook("Shashlik", "ShashlikStove0");
+        Serve("ShashlikPlate0");
+        Cook("Shashlik", "ShashlikStove0");
+        Serve("ShashlikPlate0");
+        Player.Wait(8);
+        Assert.Equal(3 * GameEconomy.instance.PRICE_OF_TABLE_1_TIKKA + GameEconomy.instance.PRICE_OF_TABLE_1_JUICE, table.currentCoins);
+        Assert.Equal(4, table.serveDishes);
+        Assert.True(Play.Shown("Canvas/Dialogues/LevelComplete"));
+        Assert.Equal(table.currentCoins + table.getComboCoins(), GameEconomy.instance.SET_GET_TOTAL_COINS_OF_GAME);
+        Assert.Equal(1, PlayerPrefs.GetInt(GameConstants.keyGot + "2"));
+        Assert.Equal(1, PlayerPrefs.GetInt(GameConstants.levelNumber + GameConstants.subLevels + "2"));
+        Assert.Equal(2, PlayerPrefs.GetInt(GameConstants.levelNumber));
+    }
+
+    [Fact]
+    public void MissedTargetShowsTheWarningThenFails()
+    {
+        Open(2, 1, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
+        Player.Wait(60);
+        Assert.True(Play.Shown("Canvas/Dialogues/WarningDialogue"));
+        Assert.Equal("Out of Customers!", Player.Find("Canvas/Dialogues/WarningDialogue/Heading").GetComponent<Text>().text);
+        Play.Tap("Canvas/Dialogues/WarningDialogue/No");
+        Assert.True(Play.Shown("Canvas/Dialogues/LevelFail"));
+        Assert.Equal(4, GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME);
+    }
+
+    [Fact]
+    public void SteakLeftOnTheStoveBurnsAndFailsTheNoBurnLevel()
+    {
+        Table table = Open(8, 2, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
+        Player.Wait(1);
+        Assert.Equal(GameEconomy.instance.burnStatusNumber, table.sideTarget);
+        Play.Tap(Counter + "Steak", 15);
+        Assert.True(Player.Find(Counter + "SteakStove0/Steak(Clone)").GetComponent<CookingItem>().isBurnt);
+        Player.Wait(5);
+        Assert.True(Play.Shown("Canvas/Dialogues/LevelFail"));
+        Assert.True(Player.Find("Canvas/Dialogues/LevelFail/SideTarget").GetComponent<Image>().enabled);
+    }
+
+    [Fact]
+    public void PauseStopsTheClockAndExitCostsEnergy()
+    {
+        Open(6, 3, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
+        Player.Wait(5);
+        TimerOrCustomer clock = Player.Find("Canvas/GamePlayUI/TimerOrCustomer").GetComponent<TimerOrCustomer>();
+        Play.Tap("Canvas/GamePlayUI/PauseButton");
+        int left = clock.totalToDecrease;
+        Player.Wait(10);
+        Assert.Equal(left, clock.totalToDecrease);
+        Assert.True(left < 130);
+        Play.Tap("Canvas/Dialogues/PauseDialogue/Exit");
+        Play.Tap("Canvas/Dialogues/EnergyDialogue/Yes");
+        Assert.Equal(1, Player.ActiveScene);
+        Assert.Equal(4, GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME);
+    }
+
+    [Fact]
+    public void FirstLevelTutorialPointsAtTheSteak()
+    {
+        Open(1, 1);
+        Player.Wait(5);
+        GameObject hand = Player.Find("Canvas/Tutorial/Hand");
+        Assert.True(hand.activeSelf);
+        Assert.Equal(Player.Find(Counter + "Steak").transform.position, hand.transform.position);
+        Assert.Equal("Tap on steak.", Player.Find("Canvas/Tutorial/DialogueBar/Text").GetComponent<Text>().text);
+        Assert.False(Player.Tap(Counter + "Shashlik"));
+        Assert.True(Player.Tap(Counter + "Steak"));
+    }
+
+    [Fact]
+    public void PlateWithSteakAndAddOnsHoldsTheOrderedIdAndNoDishGetsNone()
+    {
+        Open(5, 1, new Dictionary<string, int> { [GameConstants.unlockItemsStatus + "Lettuce"] = 1 });
+        Player.Wait(5);
+        Customer customer = Player.Find("Canvas/Customers/Customer0").GetComponent<Customer>();
+        Assert.Equal("T1_A3", customer.orderID[0]);
+        Cook("Steak", "SteakStove0");
+        Play.Tap(Counter + "Lettuce", 0.1f);
+        Play.Tap(Counter + "BrownSauce", 0.5f);
+        Plate plate = Player.Find(Counter + "SteakPlate0/Plate").GetComponent<Plate>();
+        Assert.Equal(customer.orderID[0], plate.idOfProduct);
+        Serve("SteakPlate0", 3);
+        Assert.Equal(1, Player.Find("Canvas/Managers/Table").GetComponent<Table>().serveDishes);
+
+        plate.orderNames = new List<string> { GameConstants.table1SteakPlate, GameConstants.table1Steak, GameConstants.table1Tomato };
+        plate.findId();
+        Assert.Equal(string.Empty, plate.idOfProduct);
+    }
+}
