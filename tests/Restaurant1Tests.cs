@@ -84,7 +84,7 @@ public class Restaurant1Tests
     [Fact]
     public void PauseStopsTheClockAndExitCostsEnergy()
     {
-        Open(6, 3, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
+        Open(6, 3, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5, [GameConstants.firstTimeGiveAssets] = 1 });
         Player.Wait(5);
         TimerOrCustomer clock = Player.Find("Canvas/GamePlayUI/TimerOrCustomer").GetComponent<TimerOrCustomer>();
         Play.Tap("Canvas/GamePlayUI/PauseButton");
