@@ -19,6 +19,7 @@ public class CupCakes : TappingItems
     public Text cupcakeText;
     private void Start()
     {
+        DoActiveItems();
     }
     public void DoActiveItems()
     {

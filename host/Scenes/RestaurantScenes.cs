@@ -21,6 +21,8 @@ public static class RestaurantScenes
     public static void Build(int gpNumber)
     {
         if (gpNumber == 0) Restaurant1.Build();
+        else if (gpNumber == 1) Restaurant2.Build();
+        else Restaurant3.Build();
     }
 
     /// <summary>The shared part of a restaurant, with the table's own Table and manager types.</summary>
@@ -375,8 +377,8 @@ public class Kitchen
         return h;
     }
 
-    /// <summary>A machine with its timer (child 0 the fill) and the ready item it copies (a child,
-    /// "name of the item"), which knows its maker.</summary>
+    /// <summary>A machine with its timer (child 0 the fill) and, as its child itemName, the ready item
+    /// it copies (shown or hidden), which knows its maker.</summary>
     public TMaker Maker<TMaker, TItem>(string name, string itemName, bool itemShown) where TMaker : Maker, new() where TItem : ReadyToServeItems, new()
     {
         TMaker m = Part<TMaker>(name);
