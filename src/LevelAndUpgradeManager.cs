@@ -1,4 +1,3 @@
-using DG.Tweening;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -15,6 +14,16 @@ public class LevelAndUpgradeManager : MonoBehaviour
 
     [Header("Scripts")]
     public Boosts[] boosts;
+
+    /// <summary>
+    /// The bar shows the saved coins, gems and keys when the map opens.
+    /// </summary>
+    void Start()
+    {
+        ui.showCoins();
+        ui.showGems();
+        ui.updateKeys();
+    }
 
     /// <summary>
     /// Comes from UpgradeItemsManager; the UI opens the upgrade dialogue for the item.
@@ -62,12 +71,10 @@ public class LevelAndUpgradeManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Scene by build index: 0 the main menu, gpNumber + 2 a restaurant. Running tweens are killed
-    /// first so none completes on an object the load destroys.
+    /// Scene by build index: 0 the main menu, gpNumber + 2 a restaurant.
     /// </summary>
     public void loadScene(int sceneNumber)
     {
-        DOTween.Clear(true);
         SceneManager.LoadSceneAsync(sceneNumber);
     }
 }
