@@ -24,6 +24,19 @@ public static class Play
         return prefs;
     }
 
+    /// <summary>Starts on a save with these ints and opens the level's restaurant at a level and sub-level
+    /// (1 to 3), as the map's Play does once the level is chosen; change, when given, alters the level read.</summary>
+    public static Table Restaurant(int level, int subLevel, Dictionary<string, int> saved = null, List<string> output = null, Action<GameEconomy> change = null)
+    {
+        saved = saved ?? new Dictionary<string, int>();
+        saved["HasAgreedWithPrivacy"] = 1;
+        Start(saved, output);
+        GameEconomy.instance.initializeData(level, subLevel);
+        change?.Invoke(GameEconomy.instance);
+        Player.LoadScene(GameEconomy.instance.gpNumber + 2);
+        return Player.Find("Canvas/Managers/Table").GetComponent<Table>();
+    }
+
     /// <summary>Taps the object at path; fails the test when nothing there takes the tap.</summary>
     public static void Tap(string path, float wait = 1f)
     {

@@ -9,18 +9,6 @@ public class Restaurant1Tests
 {
     const string Counter = "Canvas/Counter/";
 
-    /// <summary>Starts on a save with these ints and opens restaurant 1 at a level and sub-level (1 to
-    /// 3), as the map's Play does once the level is chosen.</summary>
-    static Table Open(int level, int subLevel, Dictionary<string, int> saved = null)
-    {
-        saved = saved ?? new Dictionary<string, int>();
-        saved["HasAgreedWithPrivacy"] = 1;
-        Play.Start(saved);
-        GameEconomy.instance.initializeData(level, subLevel);
-        Player.LoadScene(2);
-        return Player.Find("Canvas/Managers/Table").GetComponent<Table>();
-    }
-
     /// <summary>Cooks a raw item on its first stove and puts it on its first plate.</summary>
     static void Cook(string item, string stove)
     {
@@ -36,7 +24,7 @@ public class Restaurant1Tests
     [Fact]
     public void ServedLevelPaysCoinsAndCompletesWithKeyAndNextSubLevel()
     {
-        Table table = Open(2, 1, new Dictionary<string, int> { [GameConstants.levelNumber] = 1 });
+        Table table = Play.Restaurant(2, 1, new Dictionary<string, int> { [GameConstants.levelNumber] = 1 });
         Player.Wait(1);
         Cook("Shashlik", "ShashlikStove0");
         Serve("ShashlikPlate0");
@@ -59,7 +47,7 @@ public class Restaurant1Tests
     [Fact]
     public void MissedTargetShowsTheWarningThenFails()
     {
-        Open(2, 1, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
+        Play.Restaurant(2, 1, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
         Player.Wait(60);
         Assert.True(Play.Shown("Canvas/Dialogues/WarningDialogue"));
         Assert.Equal("Out of Customers!", Player.Find("Canvas/Dialogues/WarningDialogue/Heading").GetComponent<Text>().text);
@@ -71,7 +59,7 @@ public class Restaurant1Tests
     [Fact]
     public void SteakLeftOnTheStoveBurnsAndFailsTheNoBurnLevel()
     {
-        Table table = Open(8, 2, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
+        Table table = Play.Restaurant(8, 2, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
         Player.Wait(1);
         Assert.Equal(GameEconomy.instance.burnStatusNumber, table.sideTarget);
         Play.Tap(Counter + "Steak", 15);
@@ -84,7 +72,7 @@ public class Restaurant1Tests
     [Fact]
     public void PauseStopsTheClockAndExitCostsEnergy()
     {
-        Open(6, 3, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5, [GameConstants.firstTimeGiveAssets] = 1 });
+        Play.Restaurant(6, 3, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5, [GameConstants.firstTimeGiveAssets] = 1 });
         Player.Wait(5);
         TimerOrCustomer clock = Player.Find("Canvas/GamePlayUI/TimerOrCustomer").GetComponent<TimerOrCustomer>();
         Play.Tap("Canvas/GamePlayUI/PauseButton");
@@ -101,7 +89,7 @@ public class Restaurant1Tests
     [Fact]
     public void FirstLevelTutorialPointsAtTheSteak()
     {
-        Open(1, 1);
+        Play.Restaurant(1, 1);
         Player.Wait(5);
         GameObject hand = Player.Find("Canvas/Tutorial/Hand");
         Assert.True(hand.activeSelf);
@@ -114,7 +102,7 @@ public class Restaurant1Tests
     [Fact]
     public void PlateWithSteakAndAddOnsHoldsTheOrderedIdAndNoDishGetsNone()
     {
-        Open(5, 1, new Dictionary<string, int> { [GameConstants.unlockItemsStatus + "Lettuce"] = 1 });
+        Play.Restaurant(5, 1, new Dictionary<string, int> { [GameConstants.unlockItemsStatus + "Lettuce"] = 1 });
         Player.Wait(5);
         Customer customer = Player.Find("Canvas/Customers/Customer0").GetComponent<Customer>();
         Assert.Equal("T1_A3", customer.orderID[0]);

@@ -9,22 +9,10 @@ public class Restaurant2Tests
 {
     const string Counter = "Canvas/Counter/";
 
-    /// <summary>Starts on a save with these ints and opens restaurant 2 at a level and sub-level (1 to
-    /// 3), as the map's Play does once the level is chosen.</summary>
-    static Table Open(int level, int subLevel, Dictionary<string, int> saved = null)
-    {
-        saved = saved ?? new Dictionary<string, int>();
-        saved["HasAgreedWithPrivacy"] = 1;
-        Play.Start(saved);
-        GameEconomy.instance.initializeData(level, subLevel);
-        Player.LoadScene(3);
-        return Player.Find("Canvas/Managers/Table").GetComponent<Table>();
-    }
-
     [Fact]
     public void OctopusWithCucumberVegiCupAndJuicesServedPayTheirPricesAndComplete()
     {
-        Table table = Open(23, 1, new Dictionary<string, int> { [GameConstants.levelNumber] = 22 });
+        Table table = Play.Restaurant(23, 1, new Dictionary<string, int> { [GameConstants.levelNumber] = 22 });
         Player.Wait(8);
         Play.Tap(Counter + "Octopus", 6);
         Play.Tap(Counter + "OctopusStove0/Octopus(Clone)", 0.1f);
@@ -47,7 +35,7 @@ public class Restaurant2Tests
     [Fact]
     public void FirstLevelTutorialPointsAtTheOctopus()
     {
-        Open(21, 1);
+        Play.Restaurant(21, 1);
         Player.Wait(5);
         GameObject hand = Player.Find("Canvas/Tutorial/Hand");
         Assert.True(hand.activeSelf);

@@ -9,26 +9,13 @@ public class Restaurant3Tests
 {
     const string Counter = "Canvas/Counter/";
 
-    /// <summary>Starts on a save with these ints and opens restaurant 3 at a level and sub-level (1 to
-    /// 3), as the map's Play does once the level is chosen; change, when given, alters the level read.</summary>
-    static Table Open(int level, int subLevel, Dictionary<string, int> saved = null, System.Action<GameEconomy> change = null)
-    {
-        saved = saved ?? new Dictionary<string, int>();
-        saved["HasAgreedWithPrivacy"] = 1;
-        Play.Start(saved);
-        GameEconomy.instance.initializeData(level, subLevel);
-        change?.Invoke(GameEconomy.instance);
-        Player.LoadScene(4);
-        return Player.Find("Canvas/Managers/Table").GetComponent<Table>();
-    }
-
     [Fact]
     public void EmpanadaWithSauceIceCreamWithToppingAndPieArePaidAndTheLevelCompletes()
     {
         Dictionary<string, int> saved = new Dictionary<string, int> { [GameConstants.levelNumber] = 52 };
         foreach (string unlocked in new[] { "PieMaker", "Pie", "IceCreamMaker", "GreenSauce", "Pista" })
             saved[GameConstants.unlockItemsStatus + unlocked] = 1;
-        Table table = Open(52, 1, saved, economy =>
+        Table table = Play.Restaurant(52, 1, saved, null, economy =>
         {
             economy.levelDataList = new List<List<string>> { new List<string> { "T3_A2", "T3_C2", "T3_D1" } };
             economy.totalCustomerOfLevel = 1;
@@ -53,7 +40,7 @@ public class Restaurant3Tests
     [Fact]
     public void FirstLevelTutorialLeadsFromTheEmpanadaToTheFryer()
     {
-        Open(41, 1);
+        Play.Restaurant(41, 1);
         Player.Wait(5);
         GameObject hand = Player.Find("Canvas/Tutorial/Hand");
         Text text = Player.Find("Canvas/Tutorial/DialogueBar/Text").GetComponent<Text>();
