@@ -16,8 +16,6 @@ namespace UnityEngine
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-        public Vector3(float x, float y) : this(x, y, 0f) { }
-
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
@@ -60,8 +58,6 @@ namespace UnityEngine
 
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
-        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
-
         public static Color white { get { return new Color(1, 1, 1, 1); } }
 
         public static Color black { get { return new Color(0, 0, 0, 1); } }
@@ -86,8 +82,6 @@ namespace UnityEngine
 
         /// <summary>Whole numbers from min up to max, max left out.</summary>
         public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
-
-        public static float Range(float min, float max) { return min + (float)random.NextDouble() * (max - min); }
     }
 
     public static class Time
@@ -95,15 +89,11 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
 
-        internal static void Reset() { timeScale = 1f; time = deltaTime = unscaledTime = unscaledDeltaTime = 0f; }
+        internal static void Reset() { timeScale = 1f; time = deltaTime = 0f; }
 
         internal static void Advance(float step)
         {
-            unscaledDeltaTime = step;
-            unscaledTime += step;
             deltaTime = step * timeScale;
             time += deltaTime;
         }

@@ -16,14 +16,12 @@ namespace UnityEngine
 
         public Object() { }
 
-        internal bool Alive { get { return !destroyed; } }
-
         public static bool operator ==(Object a, Object b)
         {
-            bool aNull = ReferenceEquals(a, null) || a.destroyed;
-            bool bNull = ReferenceEquals(b, null) || b.destroyed;
-            if (aNull || bNull) return aNull && bNull;
-            return ReferenceEquals(a, b);
+            if (ReferenceEquals(a, b)) return true;
+            if (ReferenceEquals(a, null)) return b.destroyed;
+            if (ReferenceEquals(b, null)) return a.destroyed;
+            return false;
         }
 
         public static bool operator !=(Object a, Object b) { return !(a == b); }
@@ -115,7 +113,7 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type);
             c.gameObject = this;
             components.Add(c);
-            if (activeInHierarchy) Player.Activate(this);
+            if (c is MonoBehaviour mb) Player.Enable(mb);
             return c;
         }
 
@@ -193,8 +191,6 @@ namespace UnityEngine
             else if (before && !after) Player.Deactivate(gameObject);
         }
 
-        public int GetSiblingIndex() { return parentTransform == null ? 0 : parentTransform.children.IndexOf(this); }
-
         public void SetSiblingIndex(int index)
         {
             if (parentTransform == null) return;
@@ -207,25 +203,12 @@ namespace UnityEngine
 
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
-        public Transform Find(string childName)
-        {
-            Transform t = this;
-            foreach (string part in childName.Split('/'))
-            {
-                t = t.children.FirstOrDefault(c => c.gameObject.name == part);
-                if (t == null) return null;
-            }
-            return t;
-        }
-
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
     }
 
     public class Behaviour : Component
     {
         public bool enabled = true;
-
-        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -243,9 +226,6 @@ namespace UnityEngine
             if (routine != null) routine.stopped = true;
         }
 
-        public void StopAllCoroutines() { Player.StopCoroutines(this); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public sealed class Coroutine : YieldInstruction

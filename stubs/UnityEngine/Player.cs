@@ -35,8 +35,6 @@ namespace UnityEngine
         /// <summary>Set by Application.Quit: the start ends.</summary>
         public static bool QuitRequested;
 
-        public static string ActiveSceneName { get { return ActiveScene < 0 ? null : scenes[ActiveScene].name; } }
-
         /// <summary>A fresh player: no objects, the clock at 0, saved values read from prefsPath, random seeded.</summary>
         public static void Reset(string prefsPath, int seed = 1)
         {
@@ -94,14 +92,13 @@ namespace UnityEngine
         public static void Build(Action build)
         {
             bool was = building;
+            HashSet<GameObject> before = new HashSet<GameObject>(roots);
             building = true;
             try { build(); }
             finally { building = was; }
             if (!was)
-            {
-                List<GameObject> list = roots.ToList();
-                foreach (GameObject go in list) Activate(go);
-            }
+                foreach (GameObject go in roots.ToList())
+                    if (!before.Contains(go)) Activate(go);
         }
 
         internal static void AddRoot(GameObject go) { roots.Add(go); }
@@ -116,16 +113,20 @@ namespace UnityEngine
             {
                 if (!g.activeInHierarchy || g.destroyed) continue;
                 foreach (Component c in g.components.ToList())
-                {
-                    if (!(c is MonoBehaviour mb) || c.destroyed) continue;
-                    if (!mb.awoken)
-                    {
-                        mb.awoken = true;
-                        Call(mb, "Awake");
-                    }
-                    if (mb.enabled && g.activeInHierarchy) Call(mb, "OnEnable");
-                }
+                    if (c is MonoBehaviour mb && !c.destroyed) Enable(mb);
             }
+        }
+
+        /// <summary>Awake (once) and OnEnable of one script on an active object.</summary>
+        internal static void Enable(MonoBehaviour mb)
+        {
+            if (building || !mb.gameObject.activeInHierarchy) return;
+            if (!mb.awoken)
+            {
+                mb.awoken = true;
+                Call(mb, "Awake");
+            }
+            if (mb.enabled && mb.gameObject.activeInHierarchy) Call(mb, "OnEnable");
         }
 
         internal static void Deactivate(GameObject go)
@@ -216,11 +217,6 @@ namespace UnityEngine
             Step(c);
             if (!c.finished) coroutines.Add(c);
             return c;
-        }
-
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            foreach (Coroutine c in coroutines) if (c.owner == owner) c.stopped = true;
         }
 
         static void RunCoroutines()
