@@ -44,6 +44,15 @@ public static class Play
         Player.Wait(wait);
     }
 
+    /// <summary>The tutorial's hand is on the object at path and its bar says text.</summary>
+    public static void Hint(string text, string path)
+    {
+        GameObject hand = Player.Find("Canvas/Tutorial/Hand");
+        Assert.True(hand.activeInHierarchy);
+        Assert.Equal(Player.Find(path).transform.position, hand.transform.position);
+        Assert.Equal(text, Player.Find("Canvas/Tutorial/DialogueBar/Text").GetComponent<UnityEngine.UI.Text>().text);
+    }
+
     public static bool Shown(string path)
     {
         GameObject go = Player.Find(path);

@@ -91,10 +91,7 @@ public class Restaurant1Tests
     {
         Play.Restaurant(1, 1);
         Player.Wait(5);
-        GameObject hand = Player.Find("Canvas/Tutorial/Hand");
-        Assert.True(hand.activeSelf);
-        Assert.Equal(Player.Find(Counter + "Steak").transform.position, hand.transform.position);
-        Assert.Equal("Tap on steak.", Player.Find("Canvas/Tutorial/DialogueBar/Text").GetComponent<Text>().text);
+        Play.Hint("Tap on steak.", Counter + "Steak");
         Assert.False(Player.Tap(Counter + "Shashlik"));
         Assert.True(Player.Tap(Counter + "Steak"));
     }

@@ -37,10 +37,7 @@ public class Restaurant2Tests
     {
         Play.Restaurant(21, 1);
         Player.Wait(5);
-        GameObject hand = Player.Find("Canvas/Tutorial/Hand");
-        Assert.True(hand.activeSelf);
-        Assert.Equal(Player.Find(Counter + "Octopus").transform.position, hand.transform.position);
-        Assert.Equal("Tap on octopus.", Player.Find("Canvas/Tutorial/DialogueBar/Text").GetComponent<Text>().text);
+        Play.Hint("Tap on octopus.", Counter + "Octopus");
         Assert.False(Player.Tap(Counter + "Lobster"));
         Assert.True(Player.Tap(Counter + "Octopus"));
     }

@@ -42,13 +42,9 @@ public class Restaurant3Tests
     {
         Play.Restaurant(41, 1);
         Player.Wait(5);
-        GameObject hand = Player.Find("Canvas/Tutorial/Hand");
-        Text text = Player.Find("Canvas/Tutorial/DialogueBar/Text").GetComponent<Text>();
-        Assert.Equal(Player.Find(Counter + "Empanada").transform.position, hand.transform.position);
-        Assert.Equal("Tap on Empanada.", text.text);
+        Play.Hint("Tap on Empanada.", Counter + "Empanada");
         Assert.False(Player.Tap(Counter + "EmpanadaPlate0/Plate"));
         Play.Tap(Counter + "Empanada", 6);
-        Assert.Equal("Tap on fried Empanada", text.text);
-        Assert.Equal(Player.Find(Counter + "EmpanadaFryer").transform.position, hand.transform.position);
+        Play.Hint("Tap on fried Empanada", Counter + "EmpanadaFryer");
     }
 }
