@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Holds the map's Level nodes. At start every node plays its look for the highest completed
-/// level; a tapped node's answers (target screen, no job, low energy, locked) go to the UI.
+/// level, and a Replay from the level end reopens its target screen; a tapped node's answers (target screen, no job, low energy, locked) go to the UI.
 /// </summary>
 public class LevelManager : MonoBehaviour
 {
@@ -26,6 +26,21 @@ public class LevelManager : MonoBehaviour
         for (int i = 0; i < levels.Length; i++)
         {
             levels[i].playAnimations(levelValue);
+        }
+
+        // Replay at the level end asks for the same sub-level's target screen (saved counted from 0).
+        if (PlayerPrefs.GetInt(GameConstants.shouldTargetScreenOn) == 1)
+        {
+            PlayerPrefs.SetInt(GameConstants.shouldTargetScreenOn, 0);
+            if (GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME > 0)
+            {
+                GameEconomy.instance.initializeData(PlayerPrefs.GetInt(GameConstants.selectedLevelNumber), PlayerPrefs.GetInt(GameConstants.selectedSubLevelNumber) + 1);
+                showTargetScreen();
+            }
+            else
+            {
+                showEnergyLowMsg();
+            }
         }
     }
 

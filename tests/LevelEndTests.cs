@@ -1,5 +1,5 @@
-// Level end in restaurant 1 (scene 2): a missed target bought on with gems on the warning, and the rate
-// dialogue that comes before the level-complete screen.
+// Level end in restaurant 1 (scene 2): a missed target bought on with gems on the warning, the rate
+// dialogue that comes before the level-complete screen, and Replay back to the level's target screen.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -53,5 +53,18 @@ public class LevelEndTests
         Assert.True(Play.Shown("Canvas/Dialogues/LevelComplete"));
         Assert.Equal(1, PlayerPrefs.GetInt("callRateDialogue"));
         Assert.Equal(1, PlayerPrefs.GetInt(GameConstants.dialogueCounter));
+    }
+
+    [Fact]
+    public void ReplayAfterALostLevelReopensItsTargetScreenOnTheMap()
+    {
+        Play.Restaurant(2, 1, new Dictionary<string, int> { [GameConstants.totalEnergy] = 5 });
+        Player.Wait(60);
+        Play.Tap("Canvas/Dialogues/WarningDialogue/No", 2);
+        Play.Tap("Canvas/Dialogues/LevelFail/Replay", 3);
+        Assert.Equal(1, Player.ActiveScene);
+        Assert.True(Play.Shown("Canvas/Dialogues/TargetScreen"));
+        Assert.Equal("LEVEL 2 - 1", Player.Find("Canvas/Dialogues/TargetScreen/Level").GetComponent<Text>().text);
+        Assert.Equal(0, PlayerPrefs.GetInt(GameConstants.shouldTargetScreenOn));
     }
 }
