@@ -1,5 +1,5 @@
 // Restaurant 1 (scene 2) played by taps: serving and completing a level, a missed target, burning on a
-// no-burn level, pause and exit, the first level's tutorial, and a plate's dish id.
+// no-burn level, pause and exit, the first level's tutorial, a plate's dish id, and a plate binned by a double tap.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -114,5 +114,20 @@ public class Restaurant1Tests
         plate.orderNames = new List<string> { GameConstants.table1SteakPlate, GameConstants.table1Steak, GameConstants.table1Tomato };
         plate.findId();
         Assert.Equal(string.Empty, plate.idOfProduct);
+    }
+
+    [Fact]
+    public void PlateNobodyOrderedTappedTwiceGoesToTheDustbinAndItsStandTakesTheNextSteak()
+    {
+        Play.Restaurant(2, 1);
+        Player.Wait(1);
+        Cook("Steak", "SteakStove0");
+        Plate plate = Player.Find(Counter + "SteakPlate0/Plate").GetComponent<Plate>();
+        Serve("SteakPlate0");
+        Serve("SteakPlate0", 1);
+        Assert.False(plate.isMainItemPlaced);
+        Cook("Steak", "SteakStove0");
+        Assert.True(plate.isMainItemPlaced);
+        Assert.Equal(0, Player.Find("Canvas/Managers/Table").GetComponent<Table>().serveDishes);
     }
 }

@@ -1,5 +1,5 @@
 // Restaurant 3 (scene 4) played by taps: an empanada with its sauce, an ice cream with a topping and a
-// pie served and paid, and the first level's tutorial.
+// pie served and paid, a copied ice cream binned by a double tap, and the first level's tutorial.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -35,6 +35,23 @@ public class Restaurant3Tests
         Assert.Equal(e.PRICE_OF_TABLE_3_EMPANADA + e.PRICE_OF_TABLE_3_GREEN_SAUCE + e.PRICE_OF_TABLE_3_ICE_CREAM
             + e.PRICE_OF_TABLE_3_PISTA + e.PRICE_OF_TABLE_3_PIE, table.currentCoins);
         Assert.True(Play.Shown("Canvas/Dialogues/LevelComplete"));
+    }
+
+    [Fact]
+    public void CopiedIceCreamNobodyOrderedTappedTwiceGoesToTheDustbinAndFreesItsHolder()
+    {
+        Table table = Play.Restaurant(52, 1, new Dictionary<string, int> { [GameConstants.levelNumber] = 52, [GameConstants.unlockItemsStatus + "IceCreamMaker"] = 1 }, null,
+            economy => economy.levelDataList = new List<List<string>> { new List<string> { "T3_A1" } });
+        Player.Wait(1);
+        Play.Tap(Counter + "IceCreamMaker", 7);
+        const string copy = Counter + "IceCreamMaker/IceCreamHolder0/IceCream(Clone)";
+        Play.Tap(copy, 0.1f);
+        Play.Tap(copy, 1);
+        Assert.Null(Player.Find(copy));
+        Assert.True(Player.Find(Counter + "IceCreamMaker/IceCreamHolder0").GetComponent<ReadyToServeItemHolder>().isFree);
+        Play.Tap(Counter + "IceCreamMaker", 7);
+        Assert.NotNull(Player.Find(copy));
+        Assert.Equal(0, table.serveDishes);
     }
 
     [Fact]

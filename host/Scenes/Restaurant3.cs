@@ -68,6 +68,9 @@ public static class Restaurant3
         Table3_Cream cream = k.Item<Table3_Cream>("Cream", false);
         Table3_PieMango pieMango = k.Item<Table3_PieMango>("PieMango", false);
         Table3_PieStrawberry pieStrawberry = k.Item<Table3_PieStrawberry>("PieStrawberry", false);
+        // A double tap bins an ice cream or a pie: the copies' Buttons call their own counters.
+        Kit.Wire(iceCreamMaker.readyToServeItem.gameObject, iceCreamMaker.readyToServeItem.increaseDoubleTapCounter);
+        Kit.Wire(pieMaker.readyToServeItem.gameObject, pieMaker.readyToServeItem.increaseDoubleTapCounter);
         Table3_Juicer juicer = k.Maker<Table3_Juicer, Table3_Juice>("Juicer", "Juice", true);
         Image juice = juicer.readyToServeItem.GetComponent<Image>();
         juice.fillAmount = 0f;

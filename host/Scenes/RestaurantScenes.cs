@@ -327,7 +327,8 @@ public class Kitchen
     }
 
     /// <summary>A plate ("Plate") on a stand named name, shown when its upgrade count reaches
-    /// unlockedNumber; what is placed on it goes under its "Items".</summary>
+    /// unlockedNumber; what is placed on it goes under its "Items". Its Button counts taps towards the
+    /// double tap that bins it.</summary>
     public T Plate<T>(string name, int unlockedNumber) where T : Plate, new()
     {
         GameObject stand = Kit.Obj(name, counter, false);
@@ -342,6 +343,7 @@ public class Kitchen
         p.positionOfItems = Spot("ItemsPosition", p.gameObject);
         p.parentOfItems = Kit.Obj("Items", p.gameObject).transform;
         p.unlockParticles = Kit.Obj("UnlockParticles", p.gameObject, false);
+        Kit.Wire(p.gameObject, p.increaseDoubleTapCounter);
         plates.Add(p);
         return p;
     }

@@ -253,7 +253,7 @@ namespace UnityEngine
     }
 
     /// <summary>Instantiate's copy: the hierarchy, each component's serialized fields, references inside
-    /// the copied hierarchy pointed at the copy's own parts.</summary>
+    /// the copied hierarchy (and Button listeners of its components) pointed at the copy's own parts.</summary>
     internal static class Cloner
     {
         internal static GameObject Clone(GameObject source, out Dictionary<object, object> map)
@@ -312,6 +312,7 @@ namespace UnityEngine
         {
             if (value == null) return null;
             if (value is Object o) return map.TryGetValue(o, out object m) ? m : o;
+            if (value is Events.UnityEvent e) return e.Copy(map);
             if (value is Array array)
             {
                 Array copy = (Array)array.Clone();

@@ -49,6 +49,17 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
 
+        /// <summary>Instantiate's copy: a listener that is a method of a copied component calls the
+        /// copy's own component; other listeners stay as they are.</summary>
+        internal UnityEvent Copy(Dictionary<object, object> map)
+        {
+            UnityEvent copy = (UnityEvent)System.Activator.CreateInstance(GetType());
+            foreach (UnityAction call in listeners)
+                copy.listeners.Add(call.Target != null && map.TryGetValue(call.Target, out object target)
+                    ? (UnityAction)System.Delegate.CreateDelegate(typeof(UnityAction), target, call.Method) : call);
+            return copy;
+        }
+
         public void Invoke()
         {
             foreach (UnityAction call in listeners.ToArray()) call();
