@@ -37,7 +37,7 @@ public class Combo : MonoBehaviour
     public int doComboOn(int coins) {
         // Kills the running fill tween so its OnComplete reset never fires mid-combo; the circle
         // restarts full below.
-        animateCircle.transform.DOKill();
+        animateCircle.DOKill();
         if (comboCounter < comboCounterImages.Length) {
             comboCounterImages[comboCounter].enabled = true;
             comboCounter++;

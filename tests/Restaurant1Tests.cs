@@ -1,5 +1,6 @@
-// Restaurant 1 (scene 2) played by taps: serving and completing a level, a missed target, burning on a
-// no-burn level, pause and exit, the first level's tutorial, a plate's dish id, and a plate binned by a double tap.
+// Restaurant 1 (scene 2) played by taps: serving and completing a level, a combo kept, a missed target,
+// burning on a no-burn level, pause and exit, the first level's tutorial, a plate's dish id, and a plate
+// binned by a double tap.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -42,6 +43,18 @@ public class Restaurant1Tests
         Assert.Equal(1, PlayerPrefs.GetInt(GameConstants.keyGot + "2"));
         Assert.Equal(1, PlayerPrefs.GetInt(GameConstants.levelNumber + GameConstants.subLevels + "2"));
         Assert.Equal(2, PlayerPrefs.GetInt(GameConstants.levelNumber));
+    }
+
+    [Fact]
+    public void SecondServeWithinTheComboWindowKeepsTheComboPastTheFirstWindow()
+    {
+        Play.Restaurant(2, 1);
+        Player.Wait(1);
+        Cook("Shashlik", "ShashlikStove0");
+        Serve("ShashlikPlate0", 3);
+        Play.Tap(Counter + "JuiceHolder0/Juice(Clone)", 6);
+        Assert.True(Player.Find("Canvas/GamePlayUI/Combo/Counter0").GetComponent<Image>().enabled);
+        Assert.True(Player.Find("Canvas/GamePlayUI/Combo/Counter1").GetComponent<Image>().enabled);
     }
 
     [Fact]
