@@ -38,9 +38,13 @@ public class PowerUp : MonoBehaviour
     /// </summary>
     public void activeAnyPowerUpAvailable()
     {
+        // With zero stock a chosen boost is its free first try, so no stored count is used.
         if (GameEconomy.instance.getPreffrenceValue(GameConstants.noAngryCustomer) == 1)
         {
-            GameEconomy.instance.SUBTRACT_TOTAL_BOOST_NO_CUSTOMER_ANGRY(1);
+            if (GameEconomy.instance.SET_GET_TOTAL_BOOST_NO_CUSTOMER_ANGRY > 0)
+            {
+                GameEconomy.instance.SUBTRACT_TOTAL_BOOST_NO_CUSTOMER_ANGRY(1);
+            }
             isHappyCustomers = true;
             // Index 0 = happy customers, 1 = no burn, 2 = instant cooking, 3 = double coins; the
             // indices match powerUpImages and table.activePowerUp.
@@ -53,7 +57,10 @@ public class PowerUp : MonoBehaviour
 
         if (GameEconomy.instance.getPreffrenceValue(GameConstants.noBurnStove) == 1)
         {
-            GameEconomy.instance.SUBTRACT_TOTAL_BOOST_NO_BURN(1);
+            if (GameEconomy.instance.SET_GET_TOTAL_BOOST_NO_BURN > 0)
+            {
+                GameEconomy.instance.SUBTRACT_TOTAL_BOOST_NO_BURN(1);
+            }
             isBurntSave = true;
             activePowerUp(1);
         }
@@ -64,7 +71,10 @@ public class PowerUp : MonoBehaviour
 
         if (GameEconomy.instance.getPreffrenceValue(GameConstants.instantCooking) == 1)
         {
-            GameEconomy.instance.SUBTRACT_TOTAL_BOOST_INSTANT_COOK(1);
+            if (GameEconomy.instance.SET_GET_TOTAL_BOOST_INSTANT_COOK > 0)
+            {
+                GameEconomy.instance.SUBTRACT_TOTAL_BOOST_INSTANT_COOK(1);
+            }
             isInstantCooking = true;
             activePowerUp(2);
         }
@@ -75,7 +85,10 @@ public class PowerUp : MonoBehaviour
 
         if (GameEconomy.instance.getPreffrenceValue(GameConstants.doubleCoins) == 1)
         {
-            GameEconomy.instance.SUBTRACT_TOTAL_BOOST_DOUBLE_COINS(1);
+            if (GameEconomy.instance.SET_GET_TOTAL_BOOST_DOUBLE_COINS > 0)
+            {
+                GameEconomy.instance.SUBTRACT_TOTAL_BOOST_DOUBLE_COINS(1);
+            }
             isDoubleCoins = true;
             activePowerUp(3);
         }

@@ -1,5 +1,5 @@
-// Boosts chosen on the level map's target screen and used up in the restaurant; the auto-serve power-up
-// turned on in play.
+// Boosts chosen on the level map's target screen and used up in the restaurant, a free first try that
+// uses no stock; the auto-serve power-up turned on in play.
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -41,5 +41,18 @@ public class BoostsTests
         Play.Tap("Canvas/GamePlayUI/PowerUps/AutoServe");
         Assert.Equal(0, GameEconomy.instance.SET_GET_TOTAL_BOOST_AUTO_SERVE_CUSTOMER);
         Assert.True(Player.Find("Canvas/Customers/Customer0").GetComponent<Customer>().isAutoServeOn);
+    }
+
+    [Fact]
+    public void FreeFirstTryWithNoStockLeavesTheStockAtZero()
+    {
+        Play.Start(new Dictionary<string, int> { ["HasAgreedWithPrivacy"] = 1, [GameConstants.levelNumber] = 10, [GameConstants.totalEnergy] = 5 });
+        Player.Wait(2);
+        Play.Tap("Canvas/PlayButton", 5);
+        Play.Tap("Canvas/Map/Level11");
+        Play.Tap(Boosts + "InstantCook", 0.1f);
+        Play.Tap("Canvas/Dialogues/TargetScreen/Play", 2);
+        Assert.True(Player.Find("Canvas/Managers/Table").GetComponent<Table>().powerUps.isInstantCooking);
+        Assert.Equal(0, GameEconomy.instance.SET_GET_TOTAL_BOOST_INSTANT_COOK);
     }
 }
