@@ -316,23 +316,26 @@ namespace UnityEngine
 
         public static bool Tap(GameObject go)
         {
-            if (go == null || !go.activeInHierarchy) return false;
-            UI.Image image = go.GetComponent<UI.Image>();
-            if (image != null && !image.raycastTarget) return false;
-            bool taken = false;
+            if (go == null || !TakesTap(go)) return false;
             UI.Button button = go.GetComponent<UI.Button>();
-            if (button != null && button.enabled && button.interactable)
-            {
-                taken = true;
-                button.onClick.Invoke();
-            }
+            if (button != null && button.enabled && button.interactable) button.onClick.Invoke();
             foreach (EventSystems.IPointerClickHandler handler in go.GetComponents<EventSystems.IPointerClickHandler>())
             {
                 if (handler is Behaviour b && !b.enabled) continue;
-                taken = true;
                 handler.OnPointerClick(new EventSystems.PointerEventData());
             }
-            return taken;
+            return true;
+        }
+
+        /// <summary>Where a tap lands (Tap's rule and show's (tap) mark): the object is active, its Image (if any)
+        /// takes raycasts, and an enabled, interactable Button or an enabled click handler is there.</summary>
+        static bool TakesTap(GameObject go)
+        {
+            UI.Image image = go.GetComponent<UI.Image>();
+            UI.Button button = go.GetComponent<UI.Button>();
+            return go.activeInHierarchy && (image == null || image.raycastTarget)
+                && ((button != null && button.enabled && button.interactable)
+                    || go.GetComponents<EventSystems.IPointerClickHandler>().Any(h => !(h is Behaviour b) || b.enabled));
         }
 
         /// <summary>The active objects under path (or the whole scene), one a line, with texts, sprites and buttons.</summary>
@@ -346,7 +349,7 @@ namespace UnityEngine
             else
             {
                 GameObject go = Find(path);
-                if (go == null) return "not found: " + path;
+                if (go == null) return "not found: " + path + "\n";
                 Describe(go, 0, sb);
             }
             return sb.ToString();
@@ -361,7 +364,7 @@ namespace UnityEngine
             UI.Image image = go.GetComponent<UI.Image>();
             if (image != null && image.enabled && image.sprite != null) sb.Append(" [").Append(image.sprite.name).Append(']');
             if (image != null && image.fillAmount < 1f) sb.Append(" fill=").Append(image.fillAmount.ToString("0.00"));
-            if (go.GetComponent<UI.Button>() != null || go.GetComponent<EventSystems.IPointerClickHandler>() != null) sb.Append(" (tap)");
+            if (TakesTap(go)) sb.Append(" (tap)");
             sb.Append('\n');
             foreach (Transform child in go.transform.children.ToList()) Describe(child.gameObject, depth + 1, sb);
         }
