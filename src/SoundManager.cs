@@ -103,16 +103,16 @@ public class SoundManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Music plays only when the saved music setting is 1, and a missing key counts as on. Play is
-    /// called before the source is re-enabled, so a source disabled by stopMusic starts again from
-    /// this call.
+    /// Music plays only when the saved music setting is 1, and a missing key counts as on. The
+    /// source is re-enabled before Play is called, so a source disabled by stopMusic starts again
+    /// from this call.
     /// </summary>
     public void playMusic()
     {
         if (PlayerPrefs.GetInt(GameConstants.musicStatus, 1) == 1)
         {
-            musicAudioSource.Play();
             musicAudioSource.enabled = true;
+            musicAudioSource.Play();
         }
     }
     /// <summary>

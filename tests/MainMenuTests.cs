@@ -32,6 +32,8 @@ public class MainMenuTests
         Play.Tap("Canvas/DialogueOverlay/SettingDialogue/Music");
         Assert.Equal(0, PlayerPrefs.GetInt(GameConstants.musicStatus, 1));
         Assert.False(SoundManager._instance.musicAudioSource.enabled);
+        Play.Tap("Canvas/DialogueOverlay/SettingDialogue/Music");
+        Assert.True(SoundManager._instance.musicAudioSource.isPlaying);
 
         Player.PressBack();
         Player.Wait(1f);

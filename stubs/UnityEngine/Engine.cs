@@ -218,7 +218,8 @@ namespace UnityEngine
         /// <summary>The one-shot clips played, oldest first.</summary>
         public readonly List<string> played = new List<string>();
 
-        public void Play() { isPlaying = true; }
+        /// <summary>A disabled source does not play, as in Unity.</summary>
+        public void Play() { isPlaying = enabled; }
 
         public void Stop() { isPlaying = false; }
 
