@@ -35,10 +35,8 @@ public class Table3_Chicken_SteamerUpgrade : Table3_Upgrades {
             priceOfUpgrade = 2250;
             requiredGems = priceOfUpgrade / 15;
             advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_CHICKEN_STEAMER;
-            // The preview shows a drop of 2 here and 3 at tier 2, while upgradeClickedItem
-            // subtracts effectFactor, which is 1. So the shown and applied reductions are not the
-            // same.
-            advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_CHICKEN_STEAMER - 2;
+            // The preview shows the drop of effectFactor that upgradeClickedItem subtracts.
+            advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_CHICKEN_STEAMER - 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 2;
@@ -48,7 +46,7 @@ public class Table3_Chicken_SteamerUpgrade : Table3_Upgrades {
             priceOfUpgrade = 3150;
             requiredGems = priceOfUpgrade / 15;
             advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_CHICKEN_STEAMER;
-            advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_CHICKEN_STEAMER - 3;
+            advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_CHICKEN_STEAMER - 1;
                 effectFactor = 1;
                 quantityFrom = 2;
                 quantityTo = 3;

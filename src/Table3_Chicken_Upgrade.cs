@@ -38,7 +38,7 @@ public class Table3_Chicken_Upgrade : Table3_Upgrades {
                 // 126 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_CHICKEN;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CHICKEN + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CHICKEN + 1;
                 quantityFrom = 1;
                 quantityTo = 1;
                 effectFactor = 1;
@@ -50,7 +50,7 @@ public class Table3_Chicken_Upgrade : Table3_Upgrades {
                 priceOfUpgrade = 2750;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_CHICKEN;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CHICKEN + 8;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CHICKEN + 1;
                 quantityFrom = 1;
                 quantityTo = 1;
                 effectFactor = 1;

@@ -34,7 +34,7 @@ public class Table3_Corn_Upgrade : Table3_Upgrades {
                 // 1800 / 15 = 120 gems; 2300 / 15 = 153 gems, with the remainder dropped.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_CORN;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CORN + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CORN + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -46,7 +46,7 @@ public class Table3_Corn_Upgrade : Table3_Upgrades {
                 priceOfUpgrade = 2300;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_CORN;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CORN + 6;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CORN + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

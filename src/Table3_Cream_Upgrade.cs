@@ -30,7 +30,7 @@ public class Table3_Cream_Upgrade : Table3_Upgrades {
                 // 1250 / 15 = 83 gems; 1900 / 15 = 126 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_CREAM;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CREAM + 3;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CREAM + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -42,7 +42,7 @@ public class Table3_Cream_Upgrade : Table3_Upgrades {
                 priceOfUpgrade = 1900;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_CREAM;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CREAM + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_CREAM + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

@@ -30,7 +30,7 @@ public class Table3_EmpanadaUpgrade : Table3_Upgrades {
                 // 1800 / 15 = 120 gems; 2700 / 15 = 180 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_EMPANADA;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_EMPANADA + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_EMPANADA + 2;
                 quantityFrom = 1;
                 quantityTo = 1;
                 // Each purchase adds 2 to the sale price.
@@ -43,7 +43,7 @@ public class Table3_EmpanadaUpgrade : Table3_Upgrades {
                 priceOfUpgrade = 2700;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_EMPANADA;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_EMPANADA + 7;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_EMPANADA + 2;
                 quantityFrom = 1;
                 quantityTo = 1;
                 effectFactor = 2;

@@ -30,9 +30,8 @@ public class Table3_Empanada_FryerUpgrade : Table3_Upgrades {
                 priceOfUpgrade = 2000;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_COOKING_TABLE_3_EMPANADA_FRYER;
-                // For display, the preview shows the cooking timer going down by 2 seconds, and by
-                // 3 at the next step.
-                advantageTo = GameEconomy.instance.TIMER_OF_COOKING_TABLE_3_EMPANADA_FRYER - 2;
+                // The preview shows the cooking timer going down by effectFactor, 1 second a step.
+                advantageTo = GameEconomy.instance.TIMER_OF_COOKING_TABLE_3_EMPANADA_FRYER - 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 // The fryer holds 1 item before the first step, 2 after it, and 3 after the
@@ -46,7 +45,7 @@ public class Table3_Empanada_FryerUpgrade : Table3_Upgrades {
                 priceOfUpgrade = 2850;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_COOKING_TABLE_3_EMPANADA_FRYER;
-                advantageTo = GameEconomy.instance.TIMER_OF_COOKING_TABLE_3_EMPANADA_FRYER - 3;
+                advantageTo = GameEconomy.instance.TIMER_OF_COOKING_TABLE_3_EMPANADA_FRYER - 1;
                 effectFactor = 1;
                 quantityFrom = 2;
                 quantityTo = 3;

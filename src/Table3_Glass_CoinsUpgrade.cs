@@ -31,7 +31,7 @@ public class Table3_Glass_CoinsUpgrade : Table3_Upgrades {
                 // 2000 / 15 = 133 gems; 3100 / 15 = 206 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_JUICE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_JUICE + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_JUICE + 2;
                 // Each purchase adds 2 to the juice sale price.
                 effectFactor = 2;
                 quantityFrom = 1;
@@ -44,7 +44,7 @@ public class Table3_Glass_CoinsUpgrade : Table3_Upgrades {
                 priceOfUpgrade = 3100;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_JUICE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_JUICE + 7;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_JUICE + 2;
                 effectFactor = 2;
                 changeStatusOfUpgradeItem(false);
                 quantityFrom = 1;

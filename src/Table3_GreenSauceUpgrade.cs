@@ -36,7 +36,7 @@ public class Table3_GreenSauceUpgrade : Table3_Upgrades
                 // 1200 / 15 = 80 gems; 1700 / 15 = 113 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_GREEN_SAUCE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_GREEN_SAUCE + 3;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_GREEN_SAUCE + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -48,7 +48,7 @@ public class Table3_GreenSauceUpgrade : Table3_Upgrades
                 priceOfUpgrade = 1700;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_GREEN_SAUCE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_GREEN_SAUCE + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_GREEN_SAUCE + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

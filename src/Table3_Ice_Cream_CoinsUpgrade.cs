@@ -32,7 +32,7 @@ public class Table3_Ice_Cream_CoinsUpgrade : Table3_Upgrades {
                 // 1950 / 15 = 130 gems; 2800 / 15 = 186 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_ICE_CREAM;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_ICE_CREAM + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_ICE_CREAM + 2;
                 // Each purchase adds 2 to the ice cream sale price.
                 effectFactor = 2;
                 quantityFrom = 1;
@@ -45,7 +45,7 @@ public class Table3_Ice_Cream_CoinsUpgrade : Table3_Upgrades {
                 priceOfUpgrade = 2800;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_ICE_CREAM;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_ICE_CREAM + 7;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_ICE_CREAM + 2;
                 effectFactor = 2;
                 changeStatusOfUpgradeItem(false);
                 quantityFrom = 1;

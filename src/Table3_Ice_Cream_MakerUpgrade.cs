@@ -41,7 +41,7 @@ public class Table3_Ice_Cream_MakerUpgrade : Table3_Upgrades {
                 // 2100 / 15 = 140 gems; 2950 / 15 = 196 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_ICE_CREAM_MAKER;
-                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_ICE_CREAM_MAKER - 2;
+                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_ICE_CREAM_MAKER - 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 2;
@@ -54,7 +54,7 @@ public class Table3_Ice_Cream_MakerUpgrade : Table3_Upgrades {
                 priceOfUpgrade = 2950;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_ICE_CREAM_MAKER;
-                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_ICE_CREAM_MAKER - 3;
+                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_ICE_CREAM_MAKER - 1;
                 effectFactor = 1;
                 quantityFrom = 2;
                 quantityTo = 3;
@@ -87,7 +87,7 @@ public class Table3_Ice_Cream_MakerUpgrade : Table3_Upgrades {
     public override void upgradeClickedItem()
     {
         GameEconomy.instance.setPreffrenceValue(GameConstants.upgradeTable3IceCreamMaker, unlockedNumber);
-        // Each purchase takes 1 off the maker timer, while the preview shows 2 and then 3.
+        // Each purchase takes 1 off the maker timer, as the preview shows.
         GameEconomy.instance.TIMER_OF_TABLE_3_ICE_CREAM_MAKER -= effectFactor;
         updateStatusOfUpgrade();
     }

@@ -40,7 +40,7 @@ public class Table3_JuicerMachineUpgrade : Table3_Upgrades {
                 // 2200 / 15 = 146 gems; 3100 / 15 = 206 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_JUICER;
-                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_JUICER - 2;
+                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_JUICER - 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 2;
@@ -53,7 +53,7 @@ public class Table3_JuicerMachineUpgrade : Table3_Upgrades {
                 priceOfUpgrade = 3100;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_JUICER;
-                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_JUICER - 3;
+                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_JUICER - 1;
                 effectFactor = 1;
                 quantityFrom = 2;
                 quantityTo = 3;

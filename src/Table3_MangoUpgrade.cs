@@ -41,7 +41,7 @@ public class Table3_MangoUpgrade : Table3_Upgrades
                 // Integer division rounds down: 1300 / 15 = 86 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_MANGO;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_MANGO + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_MANGO + 1;
                 // This is the amount upgradeClickedItem adds to the stored dish price.
                 effectFactor = 1;
                 quantityFrom = 1;
@@ -55,7 +55,7 @@ public class Table3_MangoUpgrade : Table3_Upgrades
                 // 1950 / 15 = 130 gems.
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_MANGO;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_MANGO + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_MANGO + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

@@ -31,7 +31,7 @@ public class Table3_Pie_CoinsUpgrade : Table3_Upgrades
                 // 2000 / 15 = 133 gems, with integer division.
                 requiredGems =priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PIE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE + 2;
                 effectFactor = 2;
                 quantityTo = 1;
                 quantityFrom = 1;
@@ -44,7 +44,7 @@ public class Table3_Pie_CoinsUpgrade : Table3_Upgrades
                 // 2800 / 15 = 186 gems.
                 requiredGems =priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PIE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE + 7;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE + 2;
                 effectFactor = 2;
                 changeStatusOfUpgradeItem(false);
                 quantityTo = 1;

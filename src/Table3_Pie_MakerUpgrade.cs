@@ -41,7 +41,7 @@ public class Table3_Pie_MakerUpgrade : Table3_Upgrades
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_PIE_MAKER;
                 // The timer falls by effectFactor, which is 1 per purchase.
-                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_PIE_MAKER - 2;
+                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_PIE_MAKER - 1;
                 effectFactor = 1;
                 quantityTo = 2;
                 quantityFrom = 1;
@@ -55,7 +55,7 @@ public class Table3_Pie_MakerUpgrade : Table3_Upgrades
                 // 3000 / 15 = 200 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.TIMER_OF_TABLE_3_PIE_MAKER;
-                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_PIE_MAKER - 3;
+                advantageTo = GameEconomy.instance.TIMER_OF_TABLE_3_PIE_MAKER - 1;
                 effectFactor = 1;
                 quantityTo = 3;
                 quantityFrom =2;

@@ -32,7 +32,7 @@ public class Table3_Pie_Mango_Upgrade : Table3_Upgrades
                 // 1300 / 15 = 86 gems, rounded down.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_MANGO;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_MANGO + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_MANGO + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -45,7 +45,7 @@ public class Table3_Pie_Mango_Upgrade : Table3_Upgrades
                 // 1800 / 15 = 120 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_MANGO;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_MANGO + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_MANGO + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

@@ -32,7 +32,7 @@ public class Table3_Pie_Strawberry_Upgrade : Table3_Upgrades
                 // 1250 / 15 = 83 gems, rounded down.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_STRAWBERRY;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_STRAWBERRY + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_STRAWBERRY + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -45,7 +45,7 @@ public class Table3_Pie_Strawberry_Upgrade : Table3_Upgrades
                 // 1850 / 15 = 123 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_STRAWBERRY;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_STRAWBERRY + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PIE_STRAWBERRY + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

@@ -40,7 +40,7 @@ public class Table3_PistaUpgrade : Table3_Upgrades
                 // 1250 / 15 = 83 gems with integer division.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PISTA;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PISTA + 3;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PISTA + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -53,7 +53,7 @@ public class Table3_PistaUpgrade : Table3_Upgrades
                 // 1850 / 15 = 123 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_PISTA;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PISTA + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_PISTA + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

@@ -33,7 +33,7 @@ public class Table3_Red_SauceUpgrade : Table3_Upgrades
                 // 1300 / 15 = 86 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_RED_SAUCE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_RED_SAUCE + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_RED_SAUCE + 1;
                 quantityFrom = 1;
                 quantityTo = 1;
                 effectFactor = 1;
@@ -46,7 +46,7 @@ public class Table3_Red_SauceUpgrade : Table3_Upgrades
                 // 1800 / 15 = 120 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_RED_SAUCE;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_RED_SAUCE + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_RED_SAUCE + 1;
                 quantityFrom = 1;
                 quantityTo = 1;
                 effectFactor = 1;

@@ -31,7 +31,7 @@ public class Table3_SoupUpgrade : Table3_Upgrades
                 // 1300 / 15 = 86 gems.
                 requiredGems =priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_SOUP;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_SOUP + 3;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_SOUP + 2;
                 quantityFrom = 1;
                 quantityTo = 1;
                 effectFactor = 2;
@@ -45,7 +45,7 @@ public class Table3_SoupUpgrade : Table3_Upgrades
                 requiredGems =priceOfUpgrade/15;
 
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_SOUP;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_SOUP + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_SOUP + 2;
                 quantityFrom = 1;
                 quantityTo = 1;
                 effectFactor = 2;

@@ -37,7 +37,7 @@ public class Table3_StrawberryUpgrade : Table3_Upgrades
                 // 1250 / 15 = 83 gems, rounded down.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_STRAWBERRY;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_STRAWBERRY + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_STRAWBERRY + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -50,7 +50,7 @@ public class Table3_StrawberryUpgrade : Table3_Upgrades
                 // 1850 / 15 = 123 gems.
                 requiredGems = priceOfUpgrade/15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_STRAWBERRY;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_STRAWBERRY + 5;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_STRAWBERRY + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

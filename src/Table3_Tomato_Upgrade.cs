@@ -31,7 +31,7 @@ public class Table3_Tomato_Upgrade : Table3_Upgrades
                 // Integer division truncates: 1750 / 15 gives 116 gems, and 2350 / 15 gives 156.
                 requiredGems = priceOfUpgrade /15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_TOMATO;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_TOMATO + 4;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_TOMATO + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;
@@ -43,7 +43,7 @@ public class Table3_Tomato_Upgrade : Table3_Upgrades
                 priceOfUpgrade = 2350;
                 requiredGems = priceOfUpgrade / 15;
                 advantageFrom = GameEconomy.instance.PRICE_OF_TABLE_3_TOMATO;
-                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_TOMATO + 6;
+                advantageTo = GameEconomy.instance.PRICE_OF_TABLE_3_TOMATO + 1;
                 effectFactor = 1;
                 quantityFrom = 1;
                 quantityTo = 1;

@@ -87,6 +87,20 @@ public class LevelMapTests
     }
 
     [Fact]
+    public void UpgradeOfferShowsTheChangeThePurchaseMakes()
+    {
+        ToMap(new Dictionary<string, int> { [GameConstants.levelNumber] = 44, [GameConstants.keyValue] = 36, [GameConstants.totalCoins] = 3000 });
+        Play.Tap("Canvas/Map/Level45");
+        Play.Tap("Canvas/Dialogues/TargetScreen/Upgrade");
+        Play.Tap("Canvas/Upgrades/Restaurant3/Items/Table3_Chicken_SteamerUpgrade");
+        int from = Economy.TIMER_OF_TABLE_3_CHICKEN_STEAMER;
+        Assert.Equal(from.ToString(), TextAt("Canvas/UpgradeDialogues/UpgradeItem/Advantage/FromText"));
+        string to = TextAt("Canvas/UpgradeDialogues/UpgradeItem/Advantage/ToText");
+        Play.Tap("Canvas/UpgradeDialogues/UpgradeItem/Buy");
+        Assert.Equal(to, Economy.TIMER_OF_TABLE_3_CHICKEN_STEAMER.ToString());
+    }
+
+    [Fact]
     public void BoostIsBoughtInTheShopWithGems()
     {
         ToMap(new Dictionary<string, int> { [GameConstants.totalGems] = 100 });
