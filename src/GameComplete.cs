@@ -58,8 +58,11 @@ public class GameComplete : MonoBehaviour
             {
 				GameEconomy.instance.setPreffrenceValue(GameConstants.levelNumber, table.levelNumber);
             }
-            // Stores the next sub-level as unlocked for this level.
-            PlayerPrefs.SetInt(GameConstants.levelNumber + GameConstants.subLevels + table.levelNumber.ToString(), table.subLevelNumber + 1);
+            // Stores the next sub-level as unlocked for this level, only when it is further on.
+            if (PlayerPrefs.GetInt(GameConstants.levelNumber + GameConstants.subLevels + table.levelNumber.ToString(), 0) < table.subLevelNumber + 1)
+            {
+                PlayerPrefs.SetInt(GameConstants.levelNumber + GameConstants.subLevels + table.levelNumber.ToString(), table.subLevelNumber + 1);
+            }
         }
         SoundManager._instance.stopMusic();
         SoundManager._instance.levelCompleteSound(1);
@@ -192,8 +195,8 @@ public class GameComplete : MonoBehaviour
     }
     
     /// <summary>
-    /// An interstitial shows on every third call: the counter runs 0, 1, 2 and at 2 resets before
-    /// incrementing.
+    /// An interstitial shows on every third call: the counter runs 0, 1, 2 and at 2 resets to 0
+    /// instead of incrementing.
     /// </summary>
     public void callAd()
     {
@@ -203,7 +206,10 @@ public class GameComplete : MonoBehaviour
             adsCounter = 0;
             ElneRexAds.Show_Interstatial();
         }
-        adsCounter++;
+        else
+        {
+            adsCounter++;
+        }
         PlayerPrefs.SetInt(GameConstants.adsCounter + "GameComplete", adsCounter);
     }
 
