@@ -111,7 +111,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        ui.showGems();
+        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
     }
 
     public void buyNoBurntBoost(int price)
@@ -129,7 +129,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        ui.showGems();
+        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
     }
 
     public void buyNoAngryCustomerBoost(int price)
@@ -147,7 +147,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        ui.showGems();
+        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
     }
 
     public void buydoubleCurrencyBoost(int price)
@@ -165,7 +165,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        ui.showGems();
+        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
     }
 
     /// <summary>
@@ -217,7 +217,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
     public void rewardOnRewardedVideo()
     {
         GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME = 10;
-        ui.showGems();
+        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
         SoundManager._instance.coinsAddSound(1);
         freeCoinsButton.SetActive(false);
     }
