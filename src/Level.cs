@@ -359,7 +359,7 @@ public class Level : MonoBehaviour
     private void checkIsLevelOpen()
     {
         // check wether the player has reached the required target
-        if (PlayerPrefs.GetInt(GameConstants.keyValue, 1)>= requiredKeys)
+        if (PlayerPrefs.GetInt(GameConstants.keyValue, 0)>= requiredKeys)
         {
             isOpen = true;
         }

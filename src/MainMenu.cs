@@ -38,7 +38,7 @@ public class MainMenu : MonoBehaviour
                 consentDialogue.transform.parent.gameObject.SetActive(true);
                 SoundManager._instance.popUpSound(1);
                 consentDialogue.transform.DOScale(new Vector3(1.1f, 1.1f, 1.1f), 0.3f).OnComplete(() => {
-                    consentDialogue.transform.DOScale(new Vector3(1.1f, 1.1f, 1.1f), 0.3f);
+                    consentDialogue.transform.DOScale(new Vector3(1f, 1f, 1f), 0.3f);
                 });
         }
         else {

@@ -226,7 +226,11 @@ public class MainMenuUI : UI
     IEnumerator doOffObjects(GameObject button)
     {
         yield return new WaitForSeconds(0.3f);
-        button.SetActive(false);        
+        // A settings tap within the wait shows the buttons again, so they stay on.
+        if (!toggleSettings)
+        {
+            button.SetActive(false);
+        }
     }
 
 
