@@ -179,12 +179,9 @@ public class AutoServeCustomerBoost : MonoBehaviour
     {
         // Unpauses first so the pop-in tweens can run before pausing again.
         Time.timeScale = 1;
-        // The price stays at zero for the rest of this component's life.
-        priceOfPowerUp = 0;
-        isFreeForUse = false;
         textOfInformation.text = string.Empty;
 
-        priceText.text = priceOfPowerUp.ToString();
+        priceText.text = "0";
         priceText.gameObject.SetActive(true);
 
         moreCoinsRequiredObject.SetActive(false);
@@ -207,8 +204,8 @@ public class AutoServeCustomerBoost : MonoBehaviour
         SoundManager._instance.powerUpActiveSound(1);
     }
     /// <summary>
-    /// buyStatus 0 spends priceOfPowerUp gems and activates; any other value opens the shop
-    /// dialogue.
+    /// buyStatus 0 spends priceOfPowerUp gems (none for the free first use) and activates; any
+    /// other value opens the shop dialogue.
     /// </summary>
     public void clickOnOkButton()
     {
@@ -219,7 +216,8 @@ public class AutoServeCustomerBoost : MonoBehaviour
         {
             // Gems are taken here without a new balance check; the check was made when the
             // dialogue opened.
-            GameEconomy.instance.SUBTRACT_TOTAL_GEMS_OF_GAME(priceOfPowerUp);
+            GameEconomy.instance.SUBTRACT_TOTAL_GEMS_OF_GAME(isFreeForUse ? 0 : priceOfPowerUp);
+            isFreeForUse = false;
             SoundManager._instance.powerUpActiveSound(1);
             boostItem();
             HighlightBG.SetActive(false);
@@ -281,6 +279,7 @@ public class AutoServeCustomerBoost : MonoBehaviour
         if (numberOfBoostAvailable > 0)
         {
             GameEconomy.instance.SUBTRACT_TOTAL_BOOST_AUTO_SERVE_CUSTOMER(1);
+            numberOfBoostAvailable--;
         }
         isActive = true;
         powerUp.autoServePowerUpisActive();
