@@ -64,17 +64,15 @@ public class EnergyHandler : MonoBehaviour {
                 String storedTimeInMiliSecondsForDifference = PlayerPrefs.GetString (GameConstants.energyTimeInMiliSecondsForDifference, "120");
                 long storedTimeInMiliSecondsForDifferenceParsed = Convert.ToInt64 (storedTimeInMiliSecondsForDifference);
                 diffMiliSecondsForAddingEnergy = currentMiliSeconds - storedTimeInMiliSecondsForDifferenceParsed;
-                // Cast to int holds about 24 days of milliseconds; a longer gap overflows and
-                // yields a wrong minute count.
-                int differenceMiliSeconds = (int)diffMiliSecondsForAddingEnergy;
-                int differenceSeconds = differenceMiliSeconds / 1000;
+                // Milliseconds stay long, since an int holds only about 24 days of them.
+                long differenceMiliSeconds = diffMiliSecondsForAddingEnergy;
+                int differenceSeconds = (int)(differenceMiliSeconds / 1000);
                 minDiffForAddingEnergytime = differenceSeconds / 60;
             } else {
                 minDiffForAddingEnergytime = 0;
             }
             currentMiliSeconds = currentMiliSeconds - storedMiliSeconds;
-            int currentMiliSecondsInt = (int)currentMiliSeconds;
-            int currentSeconds = currentMiliSecondsInt / 1000;
+            int currentSeconds = (int)(currentMiliSeconds / 1000);
             // Remaining seconds equal the seconds left at save minus the seconds since then, e.g.
             // 300 left and 120 elapsed gives 180, shown as 3:00.
             int storedtimeDiff = storedminSec - currentSeconds;
@@ -93,7 +91,7 @@ public class EnergyHandler : MonoBehaviour {
                 // Only 1 to 5 restored units are applied; zero or a larger count leaves energy
                 // unchanged.
                 if (livesToRestore > 0 && livesToRestore < 6) {
-                    PlayerPrefs.SetInt (GameConstants.lifeRestoreStatus, livesToRestore);
+                    PlayerPrefs.SetInt (GameConstants.lifeRestoreStatus, PlayerPrefs.GetInt (GameConstants.lifeRestoreStatus, 0) + livesToRestore);
                     Debug.Log (livesToRestore + " is life restore " + minDiffForAddingEnergytime + " are min Difference  ");
                     Debug.Log (livesToRestore + " live restore ");
                     addLives (livesToRestore);
@@ -189,6 +187,7 @@ public class EnergyHandler : MonoBehaviour {
         // Stores the reference time that later elapsed-minute calculations subtract from.
         PlayerPrefs.SetInt (GameConstants.isEnergyTimeInMiliSecondsStoreForDifference, 1);
         PlayerPrefs.SetString (GameConstants.energyTimeInMiliSecondsForDifference, currentTimeInMiliSeconds);
+        PlayerPrefs.SetInt (GameConstants.lifeRestoreStatus, 0);
         PlayerPrefs.SetInt (GameConstants.isTimerRunningForEnergy, 1);
     }
     
@@ -306,7 +305,7 @@ public class EnergyHandler : MonoBehaviour {
 				if (timerPerEnergyConsume >= energyRefillTimer)
 				{
                     timerPerEnergyConsume = 0;
-                    livesAdded += PlayerPrefs.GetInt(GameConstants.lifeRestoreStatus);
+                    livesAdded++;
 					PlayerPrefs.SetInt(GameConstants.lifeRestoreStatus, livesAdded);
 					addLives (1);
 					

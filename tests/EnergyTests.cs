@@ -24,6 +24,17 @@ public class EnergyTests
         return output;
     }
 
+    /// <summary>Pauses the game, moves the cycle's start and the pause back by that many real minutes,
+    /// and resumes.</summary>
+    static void Away(int sinceCycle, int sincePause)
+    {
+        Player.Pause(true);
+        long now = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
+        PlayerPrefs.SetString(GameConstants.energyTimeInMiliSecondsForDifference, (now - sinceCycle * 60000L).ToString());
+        PlayerPrefs.SetString(GameConstants.energyTimeInMiliSecondsToStore, (now - sincePause * 60000L).ToString());
+        Player.Pause(false);
+    }
+
     [Fact]
     public void LowEnergyRefillsOnTheMapAndSetsTheFullNotification()
     {
@@ -52,5 +63,23 @@ public class EnergyTests
         Assert.Equal(4, Economy.SET_GET_TOTAL_ENERGY_OF_GAME);
         Player.Wait(5 * 60 + 10);
         Assert.Equal(5, Economy.SET_GET_TOTAL_ENERGY_OF_GAME);
+    }
+
+    [Fact]
+    public void ResumingRestoresEachRefillPeriodOfTheCycleOnce()
+    {
+        // A unit given on the map counts once: 11 minutes on the map, then 10 away.
+        ToMap(new Dictionary<string, int> { [GameConstants.totalEnergy] = 1 });
+        Player.Wait(11 * 60);
+        Assert.Equal(2, Economy.SET_GET_TOTAL_ENERGY_OF_GAME);
+        Away(21, 10);
+        Assert.Equal(3, Economy.SET_GET_TOTAL_ENERGY_OF_GAME);
+        // Units given at earlier resumes count once: 11 more minutes away.
+        Away(32, 11);
+        Assert.Equal(4, Economy.SET_GET_TOTAL_ENERGY_OF_GAME);
+        // Units counted in a finished cycle do not count in the next one.
+        ToMap(new Dictionary<string, int> { [GameConstants.totalEnergy] = 3, [GameConstants.energyDownStatus] = 5, [GameConstants.lifeRestoreStatus] = 2 });
+        Away(12, 11);
+        Assert.Equal(4, Economy.SET_GET_TOTAL_ENERGY_OF_GAME);
     }
 }
