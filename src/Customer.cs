@@ -414,6 +414,7 @@ public class Customer : MonoBehaviour
         isTimeOut = false;
         isAngery = false;
         dishesServed = 0;
+        noAngryMode = customerManager.table.powerUps.isHappyCustomers;
     }
     void Update()
     {

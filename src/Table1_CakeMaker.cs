@@ -79,9 +79,9 @@ public class Table1_CakeMaker : Maker
         float timeToWait = (float)timeToMake / (float)limmitOfCutting;
         while (true)
         {
-            // The counter wraps to zero at the end of the array, so frames loop until the
-            // coroutine is stopped.
-            if (counterOfCake == cakeCuttingAnimation.Length)
+            // The counter wraps to zero after the level's limmitOfCutting frames, so frames loop
+            // until the coroutine is stopped.
+            if (counterOfCake == limmitOfCutting)
             {
                 counterOfCake = 0;
             }

@@ -954,6 +954,7 @@ public class Tutorial : MonoBehaviour
         bgForTutorial.SetActive(false);
         hand.transform.DOKill();
         hand.SetActive(false);
+        dialogueBar.transform.DOKill();
         dialogueBar.SetActive(false);
         // Random.Range with ints leaves out the upper bound, so this picks index 0 or 1. A
         // duration of 0 places the bar there, ready for the next slide to index 2.

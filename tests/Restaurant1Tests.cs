@@ -1,6 +1,7 @@
 // Restaurant 1 (scene 2) played by taps: serving and completing a level, a combo kept, a missed target,
-// burning on a no-burn level, pause and exit, the first level's tutorial, a plate's dish id, and a plate
-// binned by a double tap.
+// burning on a no-burn level, pause and exit, the first level's tutorial, a plate's dish id, a plate
+// binned by a double tap, a customer reused after an unlock tutorial, a second cake cut, and a hint
+// dismissed while its bar slides in.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -142,5 +143,43 @@ public class Restaurant1Tests
         Cook("Steak", "SteakStove0");
         Assert.True(plate.isMainItemPlaced);
         Assert.Equal(0, Player.Find("Canvas/Managers/Table").GetComponent<Table>().serveDishes);
+    }
+
+    [Fact]
+    public void CustomerReusedAfterTheUnlockTutorialGetsAngry()
+    {
+        Play.Restaurant(3, 1);
+        Player.Wait(5);
+        Customer customer = Player.Find("Canvas/Customers/Customer0").GetComponent<Customer>();
+        Cook("Steak", "SteakStove0");
+        Play.Tap(Counter + "Lettuce", 0.1f);
+        Serve("SteakPlate0", 8);
+        Assert.True(customer.isSent);
+        Player.Wait(customer.timeOfCustomer);
+        Assert.True(customer.isAngery);
+    }
+
+    [Fact]
+    public void SecondCakeCutShowsACakeFrameThroughout()
+    {
+        Play.Restaurant(2, 1, new Dictionary<string, int> { [GameConstants.unlockItemsStatus + "CakeMaker"] = 1 });
+        Player.Wait(1);
+        Image cake = Player.Find(Counter + "CakeMaker").GetComponent<Image>();
+        Play.Tap(Counter + "CakeMaker", 7);
+        Play.Tap(Counter + "CakeMaker", 0);
+        for (int i = 0; i < 6; i++)
+        {
+            Assert.NotNull(cake.sprite);
+            Player.Wait(1);
+        }
+    }
+
+    [Fact]
+    public void HintDismissedWhileItsBarSlidesInStaysHidden()
+    {
+        Play.Restaurant(1, 1);
+        for (int i = 0; i < 200 && !Play.Shown("Canvas/Tutorial/DialogueBar"); i++) Player.Wait(0.05f);
+        Play.Tap(Counter + "Steak", 0.5f);
+        Assert.False(Play.Shown("Canvas/Tutorial/DialogueBar"));
     }
 }

@@ -28,6 +28,9 @@ public static class Restaurant1
         Table1_Sauce_Red redSauce = k.Item<Table1_Sauce_Red>("RedSauce", false);
 
         Table1_CakeMaker cakeMaker = k.Maker<Table1_CakeMaker, Table1_Cake>("CakeMaker", "Cake", false);
+        cakeMaker.cake1CuttAnimation = Kit.Sprites("cake1CuttAnimation", 3);
+        cakeMaker.cake2CuttAnimation = Kit.Sprites("cake2CuttAnimation", 6);
+        cakeMaker.cake3CuttAnimation = Kit.Sprites("cake3CuttAnimation", 9);
         Table1_Juicer juicer = k.Maker<Table1_Juicer, Table1_Juice>("Juicer", "Juice", true);
         juicer.poringImages = Kit.Img("Pouring", juicer.gameObject, false);
         Image fill = Kit.Img("Fill", juicer.readyToServeItem.gameObject);
