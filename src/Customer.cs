@@ -236,7 +236,7 @@ public class Customer : MonoBehaviour
     public void showComboText(int comboNumber, int orderNumber)
     {
         coinsText.text = "+" + comboNumber.ToString() + "DISH \n COMBO";
-        coinsText.DOKill();
+        coinsText.transform.DOKill();
         coinsText.transform.position = orders[orderNumber].transform.position;
         coinsText.enabled = true;
         coinsText.transform.DOScale(new Vector3(1.7f, 1.7f, 1.7f), 0.4f).OnComplete(delegate
@@ -460,6 +460,11 @@ public class Customer : MonoBehaviour
         DOTween.Kill(patienceBar,false);
         patienceBar.DOFillAmount(1f,0.2f).OnComplete(delegate
         {
+            if (isAngery && bodySprites.Length > 0)
+            {
+                body.transform.GetChild(1).GetComponent<Image>().sprite = bodySprites[0];
+            }
+            patienceBar.sprite = patienceBars[0];
             isAngery = false;
             if (targetedNumber == 2)
             {

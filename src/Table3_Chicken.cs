@@ -61,8 +61,11 @@ public class Table3_Chicken : Table3_CookingItem
             unlockParticles.SetActive(false);
             itemManager.assignMeatToStove(gameObject);
         }
-        // The click animation plays on every tap, including ones that send the chicken to a stove.
-        GetComponent<Animation>().Play("Click Item");
+        else
+        {
+            // The click animation plays only on taps that do not send the chicken to a stove.
+            GetComponent<Animation>().Play("Click Item");
+        }
     }
     public override void setPrice()
     {
