@@ -111,7 +111,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
+        showGems();
     }
 
     public void buyNoBurntBoost(int price)
@@ -129,7 +129,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
+        showGems();
     }
 
     public void buyNoAngryCustomerBoost(int price)
@@ -147,7 +147,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
+        showGems();
     }
 
     public void buydoubleCurrencyBoost(int price)
@@ -165,7 +165,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
             clickOnEnableMode(2);
         }
 
-        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
+        showGems();
     }
 
     /// <summary>
@@ -217,7 +217,7 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
     public void rewardOnRewardedVideo()
     {
         GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME = 10;
-        if (ui != null) ui.showGems(); else if (table != null) table.showGems();
+        showGems();
         SoundManager._instance.coinsAddSound(1);
         freeCoinsButton.SetActive(false);
     }
@@ -420,6 +420,15 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
     {
         SoundManager._instance.coinsAddSound(1);
         GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME = gems;
+        showGems();
+    }
+
+    /// <summary>
+    /// Refreshes the gems on the upgrades UI if present, else on the table, as the shop can be
+    /// opened from either.
+    /// </summary>
+    private void showGems()
+    {
         if (ui != null)
         {
             ui.showGems();
