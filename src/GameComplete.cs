@@ -59,9 +59,10 @@ public class GameComplete : MonoBehaviour
 				GameEconomy.instance.setPreffrenceValue(GameConstants.levelNumber, table.levelNumber);
             }
             // Stores the next sub-level as unlocked for this level, only when it is further on.
-            if (PlayerPrefs.GetInt(GameConstants.levelNumber + GameConstants.subLevels + table.levelNumber.ToString(), 0) < table.subLevelNumber + 1)
+            string subLevelsKey = GameConstants.levelNumber + GameConstants.subLevels + table.levelNumber.ToString();
+            if (PlayerPrefs.GetInt(subLevelsKey, 0) < table.subLevelNumber + 1)
             {
-                PlayerPrefs.SetInt(GameConstants.levelNumber + GameConstants.subLevels + table.levelNumber.ToString(), table.subLevelNumber + 1);
+                PlayerPrefs.SetInt(subLevelsKey, table.subLevelNumber + 1);
             }
         }
         SoundManager._instance.stopMusic();
