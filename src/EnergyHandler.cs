@@ -86,7 +86,7 @@ public class EnergyHandler : MonoBehaviour {
                 // Subtracts minutes already turned into energy so a period is not restored twice,
                 // e.g. 25 elapsed minutes, 1 restored, timer 10 gives (25-10)/10 = 1.
                 livesToRestore *= energyRefillTimer;
-                livesToRestore = Mathf.FloorToInt ((float)minDiffForAddingEnergytime) - livesToRestore;
+                livesToRestore = Mathf.FloorToInt (minDiffForAddingEnergytime) - livesToRestore;
                 livesToRestore /= energyRefillTimer;
                 // Only 1 to 5 restored units are applied; zero or a larger count leaves energy
                 // unchanged.
@@ -177,7 +177,7 @@ public class EnergyHandler : MonoBehaviour {
 	}
 
     void calculateTimerForRefillEnergy () {
-        int minDiffForAddingEnergytimeToDecimal = Mathf.CeilToInt ((float)minDiffForAddingEnergytime);
+        int minDiffForAddingEnergytimeToDecimal = Mathf.CeilToInt (minDiffForAddingEnergytime);
         // Minutes until full are refill minutes per unit times the missing units, less minutes
         // already elapsed, e.g. 10 * 3 - 4 = 26.
         minForCountDown = energyRefillTimer * (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) - minDiffForAddingEnergytimeToDecimal;

@@ -38,10 +38,10 @@ public class Table1_CakeMaker : Maker
             // over 3 cuts gives one frame every 3 seconds.
             cuttingCoroutine = StartCoroutine(cakeCuttAnimation());
             timer.transform.DOScale(new Vector3(0.7f, 0.7f, 0.7f), 0.2f).OnComplete(() => { timer.transform.DOScale(new Vector3(0.5f, 0.5f, 0.5f), 0.2f); });
-            timer.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1, (float)timeToMake).OnComplete(() => { timer.transform.DOScale(new Vector3(0.7f, 0.7f, 0.7f), 0.1f).OnComplete(() => { timer.SetActive(false); }); });
+            timer.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1, timeToMake).OnComplete(() => { timer.transform.DOScale(new Vector3(0.7f, 0.7f, 0.7f), 0.1f).OnComplete(() => { timer.SetActive(false); }); });
             // The scale tween to Vector3.one is used only as a timer of timeToMake seconds; its
             // completion ends the cut and spawns the slices.
-            transform.DOScale(Vector3.one, (float)timeToMake).OnComplete(() =>
+            transform.DOScale(Vector3.one, timeToMake).OnComplete(() =>
             {
                 isWorking = false;
                 if(cuttingCoroutine != null)
@@ -76,7 +76,7 @@ public class Table1_CakeMaker : Maker
     }
     IEnumerator cakeCuttAnimation()
     {
-        float timeToWait = (float)timeToMake / (float)limmitOfCutting;
+        float timeToWait = (float)timeToMake / limmitOfCutting;
         while (true)
         {
             // The counter wraps to zero after the level's limmitOfCutting frames, so frames loop

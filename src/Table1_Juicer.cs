@@ -41,10 +41,10 @@ public class Table1_Juicer : Maker
             timer.transform.GetChild(0).GetComponent<Image>().fillAmount = 0f;
             timer.SetActive(true);
             timer.transform.DOScale(new Vector3(0.8f, 0.8f, 0.8f), 0.2f).OnComplete(() => { timer.transform.DOScale(new Vector3(0.7f, 0.7f, 0.7f), 0.2f); });
-            timer.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1, (float)timeToMake).OnComplete(() => { timer.transform.DOScale(new Vector3(0.7f, 0.7f, 0.7f), 0.1f).OnComplete(() => { timer.SetActive(false); }); });
+            timer.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1, timeToMake).OnComplete(() => { timer.transform.DOScale(new Vector3(0.7f, 0.7f, 0.7f), 0.1f).OnComplete(() => { timer.SetActive(false); }); });
             // The fill of the template cup drives completion; it is reset to zero at the end so
             // the next pour starts empty.
-            readyToServeItem.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1, (float)timeToMake).OnComplete(() =>
+            readyToServeItem.transform.GetChild(0).GetComponent<Image>().DOFillAmount(1, timeToMake).OnComplete(() =>
             {
                 if (fillCoutine != null)
                 {

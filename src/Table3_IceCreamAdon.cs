@@ -46,7 +46,7 @@ public class Table3_IceCreamAdon : Table3_AdOns
             GetComponent<Animation>().Play("Click Item");
             // The clone keeps this component, but its particles are switched off and it takes no
             // clicks, so only the original stays tappable.
-            GameObject obj = (GameObject)Instantiate(transform.gameObject, transform.position, Quaternion.identity);
+            GameObject obj = Instantiate(transform.gameObject, transform.position, Quaternion.identity);
             obj.GetComponent<Table3_IceCreamAdon>().unlockParticles.SetActive(false);
             obj.GetComponent<Image>().sprite = itemInPlateImage;
             obj.GetComponent<Image>().SetNativeSize();

@@ -24,7 +24,7 @@ public class Table3_PieAdon : Table3_AdOns
             SoundManager._instance.itemTapSound(1f);
             // The clone is the visual placed on the pie, while the original stays as the tappable
             // source.
-            GameObject obj = (GameObject)Instantiate(transform.gameObject, transform.position, Quaternion.identity);
+            GameObject obj = Instantiate(transform.gameObject, transform.position, Quaternion.identity);
             obj.GetComponent<Table3_PieAdon>().unlockParticles.SetActive(false);
             obj.GetComponent<Image>().sprite = itemInPlateImage;
             obj.GetComponent<Image>().SetNativeSize();

@@ -695,7 +695,7 @@ public class UpgradesAndLevelUI : UI
 
         // Sub-levels run 0 to 2 here, so the bar fills 0, 0.5 or 1. Example: subLevelNumber 1
         // gives 0.5.
-        fillerOfLevelCounter.fillAmount = (float)subLevelNumber / 2f;
+        fillerOfLevelCounter.fillAmount = subLevelNumber / 2f;
 
 
 

@@ -62,7 +62,7 @@ namespace UnityEngine
             GameObject clone = Cloner.Clone(source, out Dictionary<object, object> map);
             clone.name = source.name + "(Clone)";
             Player.Activate(clone);
-            return (T)(original is GameObject ? (object)clone : map[original]);
+            return (T)(original is GameObject ? clone : map[original]);
         }
     }
 
