@@ -181,7 +181,6 @@ public class EnergyHandler : MonoBehaviour {
         // Minutes until full are refill minutes per unit times the missing units, less minutes
         // already elapsed, e.g. 10 * 3 - 4 = 26.
         minForCountDown = energyRefillTimer * (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) - minDiffForAddingEnergytimeToDecimal;
-        secForCountDown = secForCountDown;
         currentMiliSeconds = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
         String currentTimeInMiliSeconds = currentMiliSeconds.ToString ();
         // Stores the reference time that later elapsed-minute calculations subtract from.

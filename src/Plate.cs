@@ -64,12 +64,12 @@ public class Plate : OrderServingScript
     /// </summary>
     public virtual bool canAdOn1Added()
     {
-        return isMainItemPlaced && !isAdOn1Added ? true : false;
+        return isMainItemPlaced && !isAdOn1Added;
     }
 
     public virtual bool canAdOn2Added()
     {
-        return isMainItemPlaced && !isAdOn2Added ? true : false;
+        return isMainItemPlaced && !isAdOn2Added;
     }
 
     public virtual void adAdOn1(GameObject item)

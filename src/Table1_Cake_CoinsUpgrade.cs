@@ -10,7 +10,7 @@ public class Table1_Cake_CoinsUpgrade : Table1_Upgrades
     // Start is called before the first frame update
     void Start()
     {
-        base.GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
+        GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
         updateStatusOfUpgrade();
     }
 
@@ -73,7 +73,7 @@ public class Table1_Cake_CoinsUpgrade : Table1_Upgrades
     /// look, then refreshes the state.
     /// </summary>
     public void changeCakeUpgradeImages(Sprite glass) {
-        base.transform.GetComponent<Image>().sprite = glass;
+        transform.GetComponent<Image>().sprite = glass;
         for (int i = 0; i < upgradeImages.Length; i++) {
             upgradeImages[i] = glass;
         }

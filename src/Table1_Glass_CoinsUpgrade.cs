@@ -11,7 +11,7 @@ public class Table1_Glass_CoinsUpgrade : Table1_Upgrades
     // Start is called before the first frame update
     void Start()
     {
-        base.GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
+        GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
         updateStatusOfUpgrade();
     }
 
@@ -77,7 +77,7 @@ public class Table1_Glass_CoinsUpgrade : Table1_Upgrades
     /// image.
     /// </summary>
     public void changeGlassUpgradeImages(Sprite glass) {
-        base.transform.GetComponent<Image>().sprite = glass;
+        transform.GetComponent<Image>().sprite = glass;
         for (int i = 0; i < upgradeImages.Length; i++) {
             upgradeImages[i] = glass;
         } 

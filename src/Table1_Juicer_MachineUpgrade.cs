@@ -18,7 +18,7 @@ public class Table1_Juicer_MachineUpgrade : Table1_Upgrades
     // Start is called before the first frame update
     void Start()
     {
-        base.GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
+        GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
         updateStatusOfUpgrade();
     }
 
@@ -40,7 +40,7 @@ public class Table1_Juicer_MachineUpgrade : Table1_Upgrades
                 // On level 7 with no upgrade yet, the last child is shown and the price is set to
                 // total coins minus 17, so the player can afford it.
                 if (GameEconomy.instance.getPreffrenceValue(GameConstants.levelNumber) == 7 && GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable1JuicerMachine) == 0) {
-                    base.transform.GetChild(0).GetChild(transform.GetChild(0).childCount - 1).gameObject.SetActive(true);
+                    transform.GetChild(0).GetChild(transform.GetChild(0).childCount - 1).gameObject.SetActive(true);
                     priceOfUpgrade = GameEconomy.instance.SET_GET_TOTAL_COINS_OF_GAME - 17;
                 }
                 else {

@@ -12,7 +12,7 @@ public class Table1_Salad_TomatoUpgrade : Table1_Upgrades
     // Start is called before the first frame update
     void Start()
     {
-        base.GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
+        GetComponent<Button>().onClick.AddListener(clickOnUpgrade);
         updateStatusOfUpgrade();
     }
 

@@ -20,7 +20,7 @@ public class Table2_AdOns : AdOns
             {
                 GetComponent<Animation>().Play("Click Item");
 
-                var item = Instantiate(transform.transform.gameObject, transform.position, Quaternion.identity);
+                var item = Instantiate(gameObject, transform.position, Quaternion.identity);
                 item.GetComponent<AdOns>().unlockParticles.SetActive(false);
                 item.GetComponent<Image>().sprite = itemInPlateImage;
                 item.GetComponent<Image>().SetNativeSize();

@@ -138,12 +138,12 @@ public class Table2_Salad_Cucumber : Table2_AdOns
         }
 
 
-        transform.transform.GetComponent<Image>().sprite = itemUpgradeRaw[upgradeNumber];
+        transform.GetComponent<Image>().sprite = itemUpgradeRaw[upgradeNumber];
         for (int a = 0; a < 3; a++)
         {
             // Each copy clones this object and so its scripts, with isWorking false since the cut
             // has not finished yet.
-            var item = Instantiate(transform.transform.gameObject, transform.position, Quaternion.identity);
+            var item = Instantiate(gameObject, transform.position, Quaternion.identity);
             item.GetComponent<AdOns>().unlockParticles.SetActive(false);
             item.GetComponent<Image>().sprite = inTraySprite;
             item.GetComponent<Image>().SetNativeSize();

@@ -11,7 +11,7 @@ public class Table3_AdOns : AdOns {
 			Tutorial.instance.offTutorial ();
 			SoundManager._instance.itemTapSound (1);
 			this.GetComponent<Animation> ().Play ("Click Item");
-			GameObject clone = Instantiate (this.transform.gameObject,this.transform.position,Quaternion.identity);
+			GameObject clone = Instantiate (gameObject,this.transform.position,Quaternion.identity);
 			clone.GetComponent<AdOns> ().unlockParticles.SetActive (false);
 			clone.GetComponent<UnityEngine.UI.Image> ().sprite = itemInPlateImage;
 			clone.GetComponent<UnityEngine.UI.Image> ().SetNativeSize ();

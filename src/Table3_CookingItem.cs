@@ -19,14 +19,14 @@ public class Table3_CookingItem : CookingItem {
 			itemClone.GetComponent<CookingItem> ().HastutorialRun = false;
 			itemClone.GetComponent<CookingItem> ().unlockParticles.SetActive (false);
 			itemClone.transform.SetParent (this.transform.parent);
-			(itemClone.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().sprite = imagesTransforamtion [1];
-			(itemClone.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().SetNativeSize ();
+			itemClone.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().sprite = imagesTransforamtion [1];
+			itemClone.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().SetNativeSize ();
 			itemClone.GetComponent<UnityEngine.UI.Image> ().sprite = imagesTransforamtion [0];
 			itemClone.GetComponent<UnityEngine.UI.Image> ().SetNativeSize ();
 			itemClone.transform.localScale = new Vector3 (0.7f, 0.7f, 0.7f);
 			if (itemClone.GetComponent<_2dxFX_Fire> () != null) {
 				itemClone.GetComponent<_2dxFX_Fire> ().enabled = true;
-				(itemClone.transform.GetChild (0)).GetComponent<_2dxFX_Fire> ().enabled = true;
+				itemClone.transform.GetChild (0).GetComponent<_2dxFX_Fire> ().enabled = true;
 			}
 			setPrice ();
 			itemManager.assignMeatToStove (itemClone);
@@ -34,7 +34,7 @@ public class Table3_CookingItem : CookingItem {
 			if (!HastutorialRun) {
 				Tutorial.instance.offTutorial ();
 			}
-			itemManager.placeMeatInPlate (this.transform.gameObject);
+			itemManager.placeMeatInPlate (gameObject);
 		}else if(isBurnt){
 			SoundManager._instance.trashSound (1);
 			doFreeStove ();

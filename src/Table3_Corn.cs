@@ -5,7 +5,7 @@ public class Table3_Corn : Table3_CookingItem {
 	public override void upgradeItems(){
 		DoActiveItems ();
 		upgradeNumber = GameEconomy.instance.getPreffrenceValue (GameConstants.upgradeTable3Corn);
-		this.gameObject.transform.GetComponent<UnityEngine.UI.Image> ().sprite = itemUpgradeRaw [upgradeNumber];
+		transform.GetComponent<UnityEngine.UI.Image> ().sprite = itemUpgradeRaw [upgradeNumber];
 		itemInPlateImage = itemUpgradeInPlate [upgradeNumber];
 		if (upgradeNumber == 2) {
 			for (int i = 0; i < imagesTransforamtion.Length; i++) {

@@ -8,7 +8,7 @@ public class Table3_Empanada : Table3_CookingItem {
 	public override void upgradeItems(){
 		
 		upgradeNumber = GameEconomy.instance.getPreffrenceValue( GameConstants.upgradeTable3Empanada);
-		this.gameObject.transform.GetComponent<UnityEngine.UI.Image> ().sprite = itemUpgradeRaw [upgradeNumber];
+		transform.GetComponent<UnityEngine.UI.Image> ().sprite = itemUpgradeRaw [upgradeNumber];
 		itemInPlateImage = itemUpgradeInPlate [upgradeNumber];
 		if (upgradeNumber == 2) {
 			for (int i = 0; i < imagesTransforamtion.Length; i++) {

@@ -21,24 +21,24 @@ public class Table3_EmpanadaFryer : Table3_Stove {
 		itemOnStove.transform.position = positionOfItem.position;
 		itemOnStove.transform.SetParent (parentOfITem);
 		timer.GetComponent<UnityEngine.UI.Image> ().sprite = counterImages [0];
-		(timer.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().sprite = counterChildImages [0];
-		(timer.transform.GetChild (1)).GetComponent<UnityEngine.UI.Image> ().sprite = counterChild1Images [0];
+		timer.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().sprite = counterChildImages [0];
+		timer.transform.GetChild (1).GetComponent<UnityEngine.UI.Image> ().sprite = counterChild1Images [0];
 		itemOnStove.transform.DOScale (new Vector3 (1.1f, 1.1f, 1.1f), 0.1f).OnComplete (() => {
-			(timer.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().fillAmount = 0;
+			timer.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().fillAmount = 0;
 			itemOnStove.transform.DOScale (new Vector3 (scaleOfItem, scaleOfItem, scaleOfItem), 0.1f).OnComplete (() => {
 				timer.SetActive (true);
 				timer.transform.DOScale (new Vector3 (0.8f, 0.8f, 0.8f), 0.2f).OnComplete (() => {
 					timer.transform.DOScale (new Vector3 (0.7f, 0.7f, 0.7f), 0.2f).OnComplete (() => {
-						(timer.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().DOFillAmount (1,timeOfStoveForCook);
+						timer.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().DOFillAmount (1,timeOfStoveForCook);
 					});
 				});
 				smoke [0].SetActive (true);
 				smoke [1].SetActive (false);
-				(itemOnStove.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().DOFade (1, timeOfStoveForCook - 1f);
+				itemOnStove.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().DOFade (1, timeOfStoveForCook - 1f);
 				itemOnStove.GetComponent<UnityEngine.UI.Image> ().DOFade (0, timeOfStoveForCook).OnComplete (() => {
 					hasDoneCook = true;
 					timer.SetActive (false);
-					(timer.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().DOKill ();
+					timer.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().DOKill ();
 					playTutorial ();
 					SoundManager._instance.itemCookSound (1);
 					if (itemOnStove != null) {
@@ -46,19 +46,19 @@ public class Table3_EmpanadaFryer : Table3_Stove {
 						itemOnStove.GetComponent<Animation> ().Play ();
 					}
 					if (!isTutorialLevel && !noBurnMode) {
-						(timer.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().fillAmount = 0;
+						timer.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().fillAmount = 0;
 						timer.GetComponent<UnityEngine.UI.Image> ().sprite = counterImages [1];
-						(timer.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().sprite = counterChildImages [1];
-						(timer.transform.GetChild (1)).GetComponent<UnityEngine.UI.Image> ().sprite = counterChild1Images [1];
+						timer.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().sprite = counterChildImages [1];
+						timer.transform.GetChild (1).GetComponent<UnityEngine.UI.Image> ().sprite = counterChild1Images [1];
 						timer.SetActive (true);
 
-						(timer.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().DOFillAmount (1, timeOfStoveForBurn).OnComplete (() => {
+						timer.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().DOFillAmount (1, timeOfStoveForBurn).OnComplete (() => {
 							timer.transform.DOScale (new Vector3 (0.7f, 0.7f, 0.7f), 0.1f).OnComplete (() => {
 								timer.SetActive (false);
 								if (itemOnStove != null) {
 									smoke[1].SetActive(true);
 									smoke[0].SetActive(false);
-									(itemOnStove.transform.GetChild (0)).GetComponent<UnityEngine.UI.Image> ().sprite = itemOnStove.GetComponent<CookingItem> ().imagesTransforamtion [2];
+									itemOnStove.transform.GetChild (0).GetComponent<UnityEngine.UI.Image> ().sprite = itemOnStove.GetComponent<CookingItem> ().imagesTransforamtion [2];
 									itemOnStove.GetComponent<CookingItem> ().isCooked = false;
 									itemOnStove.GetComponent<CookingItem> ().isBurnt = true;
 									foodBurnt ();

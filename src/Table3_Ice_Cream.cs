@@ -160,7 +160,7 @@ public class Table3_Ice_Cream : ReadyToServeItems
             table.setSideTargetStatus(GameEconomy.instance.binStatusNumber);
 		}
 		stopDoubleTapCoroutine();
-		if (this.transform.gameObject.activeSelf)
+		if (gameObject.activeSelf)
 		{
 			doubleTapCorouitne = StartCoroutine(startDoubleTapCoroutine());
 		}

@@ -5,7 +5,7 @@ public class Table3_Mango : Table3_IceCreamAdon {
 	public override void upgradeItems(){
 		DoActiveItems ();
 		upgradeNumber = GameEconomy.instance.getPreffrenceValue (GameConstants.upgradeTable3Mango);
-		this.gameObject.transform.GetComponent<UnityEngine.UI.Image> ().sprite = itemUpgradeRaw [upgradeNumber];
+		transform.GetComponent<UnityEngine.UI.Image> ().sprite = itemUpgradeRaw [upgradeNumber];
 		priceOfItem = GameEconomy.instance.PRICE_OF_TABLE_3_MANGO;
 		nameOfItem = GameConstants.table3Mango;
 		base.upgradeItems ();

@@ -4,7 +4,7 @@ public class Table3_Soup : Table3_CookingItem {
 	public override void upgradeItems(){
 		DoActiveItems ();
 		upgradeNumber = GameEconomy.instance.getPreffrenceValue (GameConstants.upgradeTable3Soup);
-		(this.transform.GetComponent<UnityEngine.UI.Image>()).sprite = itemUpgradeRaw[upgradeNumber];
+		this.transform.GetComponent<UnityEngine.UI.Image>().sprite = itemUpgradeRaw[upgradeNumber];
 		itemInPlateImage = itemUpgradeInPlate [upgradeNumber];
 		nameOfItem = GameConstants.table3Soup;
 		if (upgradeNumber == 2) {

@@ -366,7 +366,7 @@ public class UiMAnager : MonoBehaviour
                 {
                     priceOfWarningDialogue.text = randomGemNumber + "";
                     imageOfAlertDialogue.sprite = iconOfAlertDialogue[0];
-                    warningHeading.text = "" + "Out of Time!";
+                    warningHeading.text = "Out of Time!";
                     warningdialogueText.text = "Want 40 Seconds More?";
                 }
                 else
