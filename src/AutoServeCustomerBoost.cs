@@ -115,8 +115,8 @@ public class AutoServeCustomerBoost : MonoBehaviour
                         else
                         {
                             // Shortfall example: price 30 with 12 gems shows "Need 18".
-                            int needMoreCoins = priceOfPowerUp - GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME;
-                            textOfInformation.text = "Need " + needMoreCoins;
+                            int needMoreGems = priceOfPowerUp - GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME;
+                            textOfInformation.text = "Need " + needMoreGems;
                             moreCoinsRequiredObject.SetActive(true);
                             buyGemsButton.SetActive(true);
                             buyBoostButton.SetActive(false);

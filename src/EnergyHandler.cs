@@ -204,12 +204,12 @@ public class EnergyHandler : MonoBehaviour {
     public void clickOnBuyEnergyDialogue () {
         SoundManager._instance.buttonSound (1.0f);
         SoundManager._instance.popUpSound (1.0f);
-        int energiesToBuy = 0;
+        int priceOfEnergies = 0;
         if (GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME < energyBuyAndAdd) {
-            energiesToBuy = (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) * gemsPerEnergy;
+            priceOfEnergies = (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) * gemsPerEnergy;
 
             if (GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME >= (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) * gemsPerEnergy) {
-                energyBuyInfo.text = energiesToBuy.ToString ();
+                energyBuyInfo.text = priceOfEnergies.ToString ();
                 buyStatus = 0;
             } else {
                 energyBuyInfo.text = "Buy";
@@ -218,9 +218,9 @@ public class EnergyHandler : MonoBehaviour {
             buyButtonOfBuyEnergy.SetActive (true);
             int energyGet = (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME);
             if (energyGet == 1) {
-                fullEnergyText.text = "Get " + (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) + " Energy By " + energiesToBuy + " Gems";
+                fullEnergyText.text = "Get " + (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) + " Energy By " + priceOfEnergies + " Gems";
             } else {
-                fullEnergyText.text = "Get " + (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) + " Energies By " + energiesToBuy + " Gems";
+                fullEnergyText.text = "Get " + (energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME) + " Energies By " + priceOfEnergies + " Gems";
             }
         } else {
             textForEnergyRefillTimer.text = "Time to Refill: ---";

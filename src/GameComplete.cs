@@ -23,7 +23,7 @@ public class GameComplete : MonoBehaviour
     public Text earnedCoinsOnLevelFail, keyText, gemsText, totalCoinsText, comboText;
     [Header("Particles")]
     public ParticleSystem[] starsParticles;
-	int randomGemsToAdd;
+	int gemsToAdd;
 	public Transform nextButtonPos;
 	
 	void Start () {
@@ -35,19 +35,19 @@ public class GameComplete : MonoBehaviour
         // Sub-level 0, 1 or 2 pays 2, 3 or 5 gems; any other value keeps the previous amount.
         if (table.subLevelNumber == 0)
         {
-            randomGemsToAdd = 2;
+            gemsToAdd = 2;
         }
         else if (table.subLevelNumber == 1)
         {
-            randomGemsToAdd = 3;
+            gemsToAdd = 3;
         }
         else if (table.subLevelNumber == 2)
         {
-            randomGemsToAdd = 5;
+            gemsToAdd = 5;
         }
 		// Gems are granted before the null check on table, although the switch above already reads
 		// table.
-		GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME = randomGemsToAdd;
+		GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME = gemsToAdd;
         if (table != null)
         {
             table.showGems();
@@ -172,7 +172,7 @@ public class GameComplete : MonoBehaviour
         {
             nextButtons[i].SetActive(true);
         }
-        gemsText.text = randomGemsToAdd.ToString();
+        gemsText.text = gemsToAdd.ToString();
         combinationOfReward[1].transform.DOScale(new Vector3(1, 1, 1), 0.2f);
         yield return new WaitForSeconds(0.2f);
         SoundManager._instance.itemUnlockSound(1);

@@ -151,11 +151,11 @@ public class MainMenu : MonoBehaviour
     {
         while (true)
         {
-            System.Random randomNumber = new System.Random();
+            System.Random random = new System.Random();
             // Next's upper bound is exclusive, so any index of Tips can come up. An empty Tips
             // array would break this.
-            int counter = randomNumber.Next(0, maineMenuUI.Tips.Length);
-            maineMenuUI.tipsText.text = maineMenuUI.Tips[counter];
+            int tipIndex = random.Next(0, maineMenuUI.Tips.Length);
+            maineMenuUI.tipsText.text = maineMenuUI.Tips[tipIndex];
             yield return new WaitForSeconds(2);
         }
     }

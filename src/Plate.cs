@@ -125,9 +125,9 @@ public class Plate : OrderServingScript
         isSentToCustomer = false;
         // Destroy is deferred until the end of the frame, so childCount stays fixed while this
         // loop runs and every child is reached.
-        for (int plate = 0; plate < parentOfItems.transform.childCount; plate++)
+        for (int i = 0; i < parentOfItems.transform.childCount; i++)
         {
-            Destroy(parentOfItems.transform.GetChild(plate).gameObject);
+            Destroy(parentOfItems.transform.GetChild(i).gameObject);
         }
 
         transform.DOScale(Vector3.one, .3f).OnComplete(() =>

@@ -29,8 +29,6 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
 
     private void Start()
     {
-        // The coin total is read here but not used.
-        int totalcoin = GameEconomy.instance.SET_GET_TOTAL_COINS_OF_GAME;
         offButtonOfRemoveAds();
         assignPricesFun();
         boostersText[0].text = GameEconomy.instance.SET_GET_TOTAL_BOOST_INSTANT_COOK.ToString();

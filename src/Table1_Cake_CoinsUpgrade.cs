@@ -72,10 +72,10 @@ public class Table1_Cake_CoinsUpgrade : Table1_Upgrades
     /// Called by the cake maker upgrade so this button and its level images show the upgraded cake
     /// look, then refreshes the state.
     /// </summary>
-    public void changeCakeUpgradeImages(Sprite glass) {
-        transform.GetComponent<Image>().sprite = glass;
+    public void changeCakeUpgradeImages(Sprite cake) {
+        transform.GetComponent<Image>().sprite = cake;
         for (int i = 0; i < upgradeImages.Length; i++) {
-            upgradeImages[i] = glass;
+            upgradeImages[i] = cake;
         }
         updateStatusOfUpgrade();
     }

@@ -74,13 +74,12 @@ public class Table2_Salad_CucumberUpgrade : Table2_Upgrades {
     }
 
     void loadOrders(){
-        // The variable name says lobster, but the key read here is the octopus upgrade count, and
-        // that count picks the sprite set.
-        int lobsterPreference = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable2Octopus);
+        // The octopus upgrade count picks the sprite set.
+        int octopusPreference = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable2Octopus);
         // Any count other than 1 or 2 uses the order-0 images.
-        if(lobsterPreference == 2){
+        if(octopusPreference == 2){
             ProductsGame.instance.table2SaladCucumberSprite = upgradeOrder2Images[unlockedNumber - 1];
-        }else if(lobsterPreference == 1){
+        }else if(octopusPreference == 1){
             ProductsGame.instance.table2SaladCucumberSprite = upgradeOrder1Images[unlockedNumber - 1];
         }else{
          ProductsGame.instance.table2SaladCucumberSprite = upgradeOrder0Images[unlockedNumber - 1];

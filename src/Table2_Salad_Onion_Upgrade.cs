@@ -74,11 +74,10 @@ public class Table2_Salad_Onion_Upgrade : Table2_Upgrades {
     }
 
     void loadOrders(){
-        // The variable is named lobster, but the octopus upgrade count is what picks the set.
-        int lobsterPreference = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable2Octopus);
-        if(lobsterPreference == 2){
+        int octopusPreference = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable2Octopus);
+        if(octopusPreference == 2){
             ProductsGame.instance.table2SaladOnionsSprite = upgradeOrder2Images[unlockedNumber - 1];
-        }else if(lobsterPreference == 1){
+        }else if(octopusPreference == 1){
             ProductsGame.instance.table2SaladOnionsSprite = upgradeOrder1Images[unlockedNumber - 1];
         }else{
          ProductsGame.instance.table2SaladOnionsSprite = upgradeOrder0Images[unlockedNumber - 1];

@@ -60,12 +60,12 @@ public class Table2_Vegi_Cup_CoinsUpgrade : Table2_Upgrades {
     /// Called by the maker upgrade so this item's button and tier images show the current cup. It
     /// then refreshes so the swapped images take effect.
     /// </summary>
-    public void changeCupUpgradeImages(Sprite glass){
-        GetComponent<Image>().sprite = glass;
+    public void changeCupUpgradeImages(Sprite cup){
+        GetComponent<Image>().sprite = cup;
         for(int i = 0;i<upgradeImages.Length;i++){
             // Every tier image is replaced with the same sprite, so the tiers differ only in their
             // other shown values.
-            upgradeImages[i] = glass;
+            upgradeImages[i] = cup;
         }
         updateStatusOfUpgrade();
     }

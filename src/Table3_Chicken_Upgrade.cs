@@ -81,12 +81,12 @@ public class Table3_Chicken_Upgrade : Table3_Upgrades {
     /// The same sprite replaces the button image and every upgrade image, then the button is
     /// refreshed so the new pictures appear.
     /// </summary>
-    public void changeChickenUpgradeImages(Sprite glass)
+    public void changeChickenUpgradeImages(Sprite chicken)
     {
-        transform.GetComponent<Image>().sprite = glass;
+        transform.GetComponent<Image>().sprite = chicken;
         for(int i=0; i<upgradeImages.Length; i++)
         {
-            upgradeImages[i] = glass;
+            upgradeImages[i] = chicken;
         }
         updateStatusOfUpgrade();
     }

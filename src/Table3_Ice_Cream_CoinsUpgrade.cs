@@ -71,12 +71,12 @@ public class Table3_Ice_Cream_CoinsUpgrade : Table3_Upgrades {
     /// <summary>
     /// Takes the maker's current sprite and uses it for the button and all upgrade images.
     /// </summary>
-    public void changeIceCreamUpgradeImages(Sprite glass)
+    public void changeIceCreamUpgradeImages(Sprite iceCream)
     {
-        transform.GetComponent<Image>().sprite = glass;
+        transform.GetComponent<Image>().sprite = iceCream;
         for (int i = 0; i < upgradeImages.Length; i++)
         {
-            upgradeImages[i] = glass;
+            upgradeImages[i] = iceCream;
         }
         updateStatusOfUpgrade();
     }

@@ -82,13 +82,13 @@ public class Table3_MangoUpgrade : Table3_Upgrades
     {
         // The ice cream maker tier decides which image family is used, so the mango image follows
         // both upgrades.
-        int val = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable3IceCreamMaker);
-        if (val == 2)
+        int iceCreamMakerPreference = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable3IceCreamMaker);
+        if (iceCreamMakerPreference == 2)
         {
             // Indexes 0 to 2 by unlockedNumber, so every set needs at least three sprites.
             ProductsGame.instance.table3MangoSprite = upgrade2OrderImages[unlockedNumber - 1];
         }
-        else if (val == 1)
+        else if (iceCreamMakerPreference == 1)
         {
             ProductsGame.instance.table3MangoSprite = upgrade1OrderImages[unlockedNumber - 1];
         }

@@ -71,14 +71,14 @@ public class Table3_Pie_CoinsUpgrade : Table3_Upgrades
     /// Called by Table3_Pie_MakerUpgrade when the pie maker tier changes, so this button shows the
     /// current pie sprite.
     /// </summary>
-    public void changeCupUpgradeImages(Sprite glass)
+    public void changeCupUpgradeImages(Sprite pie)
     {
-        transform.GetComponent<Image>().sprite = glass;
+        transform.GetComponent<Image>().sprite = pie;
         for (int i = 0; i < upgradeImages.Length; i++)
         {
             // Every tier image is replaced, so the base shows the same pie whatever state it
             // draws.
-            upgradeImages[i] = glass;
+            upgradeImages[i] = pie;
         }
         // Refreshes so the base redraws with the new images.
         updateStatusOfUpgrade();

@@ -81,13 +81,13 @@ public class Table3_PistaUpgrade : Table3_Upgrades
     {
         // Reads the ice cream maker tier each time, so a maker upgrade changes this image on the
         // next refresh.
-        int val = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable3IceCreamMaker);
-        if (val == 2)
+        int iceCreamMakerPreference = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable3IceCreamMaker);
+        if (iceCreamMakerPreference == 2)
         {
             // unlockedNumber runs 1 to 3, so each sprite set needs three entries.
             ProductsGame.instance.table3PistaSprite = upgrade2OrderImages[unlockedNumber - 1];
         }
-        else if (val == 1)
+        else if (iceCreamMakerPreference == 1)
         {
             ProductsGame.instance.table3PistaSprite = upgrade1OrderImages[unlockedNumber - 1];
         }

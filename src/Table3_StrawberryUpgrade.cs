@@ -76,13 +76,13 @@ public class Table3_StrawberryUpgrade : Table3_Upgrades
     }
     void loadImages()
     {
-        int val = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable3IceCreamMaker);
-        if (val == 2)
+        int iceCreamMakerPreference = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable3IceCreamMaker);
+        if (iceCreamMakerPreference == 2)
         {
             // Indexed by unlockedNumber - 1, so each set needs three sprites.
             ProductsGame.instance.table3StrawberrySprite = upgrade2OrderImages[unlockedNumber - 1];
         }
-        else if (val == 1)
+        else if (iceCreamMakerPreference == 1)
         {
             ProductsGame.instance.table3StrawberrySprite = upgrade1OrderImages[unlockedNumber - 1];
         }

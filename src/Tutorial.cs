@@ -35,12 +35,6 @@ public class Tutorial : MonoBehaviour
 
     #endregion
 
-    #region Dictionary
-
-    static Dictionary<string, int> ko;
-
-    #endregion
-
 
 
 

@@ -279,9 +279,9 @@ public class UiMAnager : MonoBehaviour
 
         while (true)
         {
-            System.Random randomNumber = new System.Random();
-            int counter = randomNumber.Next(0, tips.Length);
-            tipsText.text = tips[counter];
+            System.Random random = new System.Random();
+            int tipIndex = random.Next(0, tips.Length);
+            tipsText.text = tips[tipIndex];
             yield return new WaitForSeconds(2f);
 
         }

@@ -752,7 +752,6 @@ public class UpgradesAndLevelUI : UI
             if(PlayerPrefs.GetInt(GameConstants.upgradeClickedToturial,0)== 0
                 || (PlayerPrefs.GetInt("isThisLEvelUpgradeClicked"+levelNumber,0) == 0 && levelNumber < 9))
             {
-                int gpNumberr = GameEconomy.instance.getPreffrenceValue(GameConstants.levelNumber);
                 PlayerPrefs.SetInt("isThisLEvelUpgradeClicked"+levelNumber,1);
                 Tutorial.instance.typeWordOnDialogueOfCharacter("Tap on Upgrade Button",0);
             }
