@@ -65,8 +65,7 @@ public class EnergyHandler : MonoBehaviour {
                 long storedTimeInMiliSecondsForDifferenceParsed = Convert.ToInt64 (storedTimeInMiliSecondsForDifference);
                 diffMiliSecondsForAddingEnergy = currentMiliSeconds - storedTimeInMiliSecondsForDifferenceParsed;
                 // Milliseconds stay long, since an int holds only about 24 days of them.
-                long differenceMiliSeconds = diffMiliSecondsForAddingEnergy;
-                int differenceSeconds = (int)(differenceMiliSeconds / 1000);
+                int differenceSeconds = (int)(diffMiliSecondsForAddingEnergy / 1000);
                 minDiffForAddingEnergytime = differenceSeconds / 60;
             } else {
                 minDiffForAddingEnergytime = 0;

@@ -43,7 +43,7 @@ public class TargetedScript : MonoBehaviour
         iconNumberActive = iconNumber;
         if (sideTarget != 0)
         {
-            Tutorial.instance.sendIDForTutorial("UseForSidetutprial" + sideTarget.ToString());
+            Tutorial.instance.sendIDForTutorial(GameConstants.sideTargetTutorial + sideTarget.ToString());
             sideTargetImage.sprite = sideTargetSprites[sideTarget];
             sideTargetImage.enabled = true;
         } else {

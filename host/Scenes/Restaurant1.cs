@@ -33,8 +33,7 @@ public static class Restaurant1
         cakeMaker.cake3CuttAnimation = Kit.Sprites("cake3CuttAnimation", 9);
         Table1_Juicer juicer = k.Maker<Table1_Juicer, Table1_Juice>("Juicer", "Juice", true);
         juicer.poringImages = Kit.Img("Pouring", juicer.gameObject, false);
-        Image fill = Kit.Img("Fill", juicer.readyToServeItem.gameObject);
-        fill.fillAmount = 0f;
+        Kit.Img("Fill", juicer.readyToServeItem.gameObject).fillAmount = 0f;
         juicer.readyToServeItem.GetComponent<Image>().raycastTarget = false;
         GameObject[] cakeHolders = new GameObject[3], juiceHolders = new GameObject[3];
         for (int i = 0; i < 3; i++)
@@ -44,7 +43,7 @@ public static class Restaurant1
             juiceHolders[i].GetComponent<Image>().enabled = false;
         }
 
-        k.table.tutorialLevel = 1;
+        k.table.tutorialLevel = GameConstants.levelNumberForTutorial[0];
         k.table.unlockItemTutorialLevels = new[] { 3, 4, 5, 7 };
         k.table.unlockItemsbyLevel = new[] { lettuce.gameObject, tomato.gameObject, brownSauce.gameObject, redSauce.gameObject };
         k.tutorial.objectsForTutorial = new[]

@@ -46,7 +46,7 @@ public static class Restaurant2
         }
 
         ((Table2)k.table).tableJug = jug;
-        k.table.tutorialLevel = 21;
+        k.table.tutorialLevel = GameConstants.levelNumberForTutorial[1];
         k.table.unlockItemTutorialLevels = new[] { 23, 24, 25, 27 };
         k.table.unlockItemsbyLevel = new[] { cucumber.gameObject, tray.gameObject, whiteSauce.gameObject, onion.gameObject, pasta.gameObject };
         k.tutorial.objectsForTutorial = new[]

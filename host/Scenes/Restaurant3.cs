@@ -85,7 +85,7 @@ public static class Restaurant3
             juiceHolders[i] = k.Holder<Table3_JuiceHolder>("JuiceHolder" + i, i).gameObject;
         }
 
-        k.table.tutorialLevel = 41;
+        k.table.tutorialLevel = GameConstants.levelNumberForTutorial[2];
         k.table.unlockItemTutorialLevels = new[] { 43, 45, 46, 48, 49, 51, 53, 55, 57, 59 };
         k.table.unlockItemsbyLevel = new[]
         {
