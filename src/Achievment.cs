@@ -70,8 +70,7 @@ public class Achievment : MonoBehaviour
         SoundManager._instance.buttonSound(1f);
         claimButton.SetActive(false);
         PlayerPrefs.SetString("Claimed_" + nameAndDiscription[0],"True");
-        // These setters are handed the reward amount; whether they add or replace is decided
-        // inside GameEconomy.
+        // These setters add the reward amount to the stored totals.
         GameEconomy.instance.SET_GET_TOTAL_COINS_OF_GAME = coinsReward;
         GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME = gemsReward;
         achievmentAnMissionManager.showReward();

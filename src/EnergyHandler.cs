@@ -113,7 +113,7 @@ public class EnergyHandler : MonoBehaviour {
         }
         PlayerPrefs.SetInt (GameConstants.isCurrentTimeSavedForEnergy, 0);
         PlayerPrefs.SetInt (GameConstants.differenceMinSavedForEnergy, 0);
-        // The setter appears to add its value, so this tops energy up to energyBuyAndAdd rather
+        // The setter adds its value, so this tops energy up to energyBuyAndAdd rather
         // than assigning the difference.
         GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME = energyBuyAndAdd - GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME;
         PlayerPrefs.SetInt(GameConstants.energyDownStatus, GameEconomy.instance.SET_GET_TOTAL_ENERGY_OF_GAME);

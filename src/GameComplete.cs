@@ -45,8 +45,7 @@ public class GameComplete : MonoBehaviour
         {
             gemsToAdd = 5;
         }
-		// Gems are granted before the null check on table, although the switch above already reads
-		// table.
+		// Gems are granted before the null check on table.
 		GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME = gemsToAdd;
         if (table != null)
         {

@@ -6,7 +6,7 @@ public class MISCL : MonoBehaviour {
 		SoundManager._instance.levelButtonAppearSound (1);
     }
 	/// <summary>
-	/// Puts the customer animation back to its normal state, presumably from an animation event.
+	/// Puts the customer animation back to its normal state.
 	/// </summary>
 	public void changeConditionOfCustomerToNormal()
 	{

@@ -136,7 +136,7 @@ public class PlateManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Adz the ad on.
+	/// Puts the add-on on the first plate that can take it.
 	/// </summary>
 	/// <param name="item">Item.</param>
 	public virtual void adAdOn(GameObject item){
@@ -247,7 +247,7 @@ public class PlateManager : MonoBehaviour {
 					
 
 	/// <summary>
-	/// Itemizes the in bin.
+	/// Passes a binned item on to the table's side target.
 	/// </summary>
 	/// <param name="number">Number.</param>
 	public virtual void itemIsInBin(int number){
@@ -269,7 +269,7 @@ public class PlateManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Autoes the serve powerup is active.
+	/// Turns auto serve on for every plate.
 	/// </summary>
 	public virtual void autoServePowerUpisActive(){
 		for (int i = 0; i < plates.Length; i++) {

@@ -131,7 +131,7 @@ public class ReadyToServeItemHolderManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Glasses the filled.
+	/// A glass was filled; the base manager does nothing.
 	/// </summary>
 	public virtual void glassFilled(){
 

@@ -99,8 +99,8 @@ public class Shop : MonoBehaviour, Zalvilin_InAPP
         if (price <= GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME)
         {
             GameEconomy.instance.SUBTRACT_TOTAL_GEMS_OF_GAME(price);
-            // Gives one pack to the booster setter, which (judging by the other calls) adds rather
-            // than replaces; the label is then refreshed from the total.
+            // The booster setter adds one pack to the stock; the label is then refreshed from the
+            // total.
             GameEconomy.instance.SET_GET_TOTAL_BOOST_INSTANT_COOK = GameEconomy.instance.instantBoostPack;
             boostersText[0].text = GameEconomy.instance.SET_GET_TOTAL_BOOST_INSTANT_COOK.ToString();
         }

@@ -37,7 +37,7 @@ public class Table3_Juice : ReadyToServeItems
 	}
 	#endregion
 	/// <summary>
-	/// Called by Unity UI when the player performs a click (which may be a touch, click-and-dragSprite, etc.)
+	/// Called by Unity UI when the player performs a click (which may be a touch, click-and-drag, etc.)
 	/// </summary>
 	/// <param name="eventData">Details about the user’s click</param>
 	public override void OnPointerClick(PointerEventData eventData)

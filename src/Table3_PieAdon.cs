@@ -11,7 +11,7 @@ public class Table3_PieAdon : Table3_AdOns
     #region PRIVATE_FUNCTIONS
 
     /// <summary>
-    /// Called by Unity UI when the player performs a click (which may be a touch, click-and-dragSprite, etc.)
+    /// Called by Unity UI when the player performs a click (which may be a touch, click-and-drag, etc.)
     /// </summary>
     /// <param name="eventData">Details about the user’s click</param>
     public override void OnPointerClick(PointerEventData eventData)

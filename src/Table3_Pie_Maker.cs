@@ -25,7 +25,7 @@ public class Table3_Pie_Maker : Maker
 			isWorking = true;
 			timer.transform.GetChild(0).GetComponent<Image>().fillAmount = 0;
 			timer.SetActive(true);
-			// The Z value 8 in this scale is kept as written; the next tween sets Z back to 0.7.
+			// The next tween sets the Z of 8 in this scale back to 0.7.
 			timer.transform.DOScale(new Vector3(0.8f,0.8f,8f), 0.2f).OnComplete(() =>
 				{
 					timer.transform.DOScale(new Vector3(0.7f, 0.7f, 0.7f), 0.2f);

@@ -1,4 +1,4 @@
-// Job 1 and 2: the main menu from the first start, its saved settings, and Play.
+// The main menu from the first start, its saved settings, and Play.
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
